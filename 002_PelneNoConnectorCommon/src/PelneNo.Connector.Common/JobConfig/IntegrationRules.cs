@@ -1,0 +1,8 @@
+namespace PelneNo.Connector.Common.JobConfig
+{
+    public enum IntegrationRules
+    {
+        NotSet,
+        DisplayNameFirstWord
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.BoardData
+{
+    public class BoardWidgetSettings
+    {
+        public int BoardId { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using PelneNo.Server.Models;
+using System.Collections.Generic;
+
+namespace PelneNo.Model.BoardData
+{
+    public class ChangeStatusResult
+    {
+        public IList<int> AffectedTaskIds { get; set; }
+        public ImprovementStatus Improvement { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using PelneNo.Model;
+using PelneNo.Model.SmartTable;
+
+namespace PelneNo.Model.SystemEvents
+{
+    public class SmartActionListColumnUpdated : DigiEvent<SmartTableColumn>
+    {
+        public SmartActionListColumnUpdated(SmartTableColumn payLoad) : base("SmartTableColumn", payLoad)
+        {
+        }
+
+        public override ActivityLogItem GetActivity()
+        {
+            var result = base.GetActivity();
+            result.Title = "updated column " + PayLoad.Name + " on smart action list";
+            result.ActivityId = PayLoad.Id;
+            result.ParentId = PayLoad.BoardId;
+            return result;
+        }
+
+    }
+
+}

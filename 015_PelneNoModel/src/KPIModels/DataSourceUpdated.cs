@@ -1,0 +1,7 @@
+namespace PelneNo.Model.KPI
+{
+  public class DataSourceUpdated
+  {
+    public int DataSourceId { get; set; }
+  }
+}

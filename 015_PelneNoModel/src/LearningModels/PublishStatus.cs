@@ -1,0 +1,12 @@
+namespace PelneNo.Model.Learning
+{
+    public class PublishStatus
+    {
+        public PublishStatus()
+        {
+        }
+
+        public bool CanRepublish { get; set; }
+        public PublishState Status { get; set; }
+    }
+}

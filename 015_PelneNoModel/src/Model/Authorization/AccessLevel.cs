@@ -1,0 +1,13 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Converters;
+
+namespace PelneNo.Model
+{
+    [JsonConverter(typeof(StringEnumConverter))]
+    public enum AssetRoleType
+    {
+        Member,
+        Viewer,
+        Owner
+    }
+}

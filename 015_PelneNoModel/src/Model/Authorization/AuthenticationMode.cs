@@ -1,0 +1,9 @@
+namespace PelneNo.Model
+{
+    public enum AuthenticationMode
+    {
+        Password,
+        AzureAd,
+        Mixed
+    }
+}

@@ -1,0 +1,8 @@
+namespace PelneNo.Model
+{
+    public enum DeviceType
+    {
+        Android,
+        iOS
+    }
+}

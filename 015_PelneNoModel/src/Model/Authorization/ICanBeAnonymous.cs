@@ -1,0 +1,7 @@
+namespace PelneNo.Model
+{
+    public interface ICanBeAnonymous
+    {
+        bool IsAnonymous { get; set; }
+    }
+}

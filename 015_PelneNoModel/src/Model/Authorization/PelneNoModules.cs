@@ -1,0 +1,15 @@
+namespace PelneNo.Model
+{
+    public enum PelneNoModules
+    {
+        DASHBOARD,
+        BOARD,
+        IMPROVEMENT,
+        DEVIATION,
+        A3,
+        PROJECT,
+        OEE,
+        STANDARDS,
+        STRATEGY
+    }
+}

@@ -1,0 +1,10 @@
+namespace PelneNo.Model
+{
+    public enum PublishState
+    {
+        NotPublished,
+        Organization,
+        HasLearningModule,
+        Public
+    }
+}

@@ -1,0 +1,11 @@
+namespace PelneNo.Model.Customers
+{
+    public enum CustomerSubscriptionType
+    {
+        Standard,
+        Professional,
+        Enterprise,
+        Custom,
+        None
+    }
+}

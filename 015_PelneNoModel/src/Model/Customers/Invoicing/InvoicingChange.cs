@@ -1,0 +1,8 @@
+namespace PelneNo.Model.Customers.Invoicing
+{
+    public enum Billing
+    {
+        MONTHLY,
+        YEARLY
+    }
+}

@@ -1,0 +1,9 @@
+namespace PelneNo.Model.Customers.Invoicing
+{
+    public enum Subscription
+    {
+        STANDARD,
+        PROFESSIONAL,
+        NONE
+    }
+}

@@ -1,0 +1,8 @@
+namespace PelneNo.Model.Customers.Invoicing
+{
+    public enum LicenceType
+    {
+        MOBILE,
+        REGULAR
+    }
+}

@@ -1,0 +1,7 @@
+using PelneNo.Model.Document;
+
+namespace PelneNo.Model {
+    public interface IFileInfoContainer {
+        FileInfo FileInfo { get; }
+    }
+}

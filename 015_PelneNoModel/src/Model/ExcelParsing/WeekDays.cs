@@ -1,0 +1,13 @@
+namespace PelneNo.Model.ExcelParsing
+{
+    public enum WeekDays
+    {
+        Monday,
+        Tuesday,
+        Wednesday,
+        Thursday,
+        Friday,
+        Saturday,
+        Sunday
+    }
+}

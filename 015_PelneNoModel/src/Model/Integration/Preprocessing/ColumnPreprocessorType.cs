@@ -1,0 +1,8 @@
+namespace PelneNo.Model.Integration.Preprocessing
+{
+    public enum ColumnPreprocessorType
+    {
+        DaldevikTappingValueBitStatus,
+        DaldevikTappingDataListBitStatus
+    }
+}

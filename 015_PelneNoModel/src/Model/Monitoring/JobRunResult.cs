@@ -1,0 +1,8 @@
+namespace PelneNo.Model.Monitoring
+{
+    public enum JobRunResult
+    {
+        Failed,
+        Success
+    }
+}

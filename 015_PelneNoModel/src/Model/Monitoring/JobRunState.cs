@@ -1,0 +1,9 @@
+namespace PelneNo.Model.Monitoring
+{
+    public enum JobRunState
+    {
+        NotStarted,
+        Running,
+        Completed
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Smart
+{
+    public interface ISmartLinkPayload
+    {
+         int Id { get; set; }
+    }
+}

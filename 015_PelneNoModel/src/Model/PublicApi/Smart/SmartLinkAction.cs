@@ -1,0 +1,8 @@
+namespace PelneNo.Model.Smart
+{
+    public enum SmartLinkAction
+    {
+        TaskComplete,
+        TaskAssign
+    }
+}

@@ -1,0 +1,8 @@
+namespace PelneNo.Model.SmartTable
+{
+    public class BoardSettings
+    {
+        public string Title { get; set; }
+        public int BoardId { get; set; }
+    }
+}

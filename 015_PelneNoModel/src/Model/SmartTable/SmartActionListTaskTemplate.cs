@@ -1,0 +1,9 @@
+namespace PelneNo.Model.SmartTable
+{
+    public class SmartActionListTaskTemplate
+    {
+        public string Title { get; set; }
+
+        public int SortOrder { get; set; }
+    }
+}

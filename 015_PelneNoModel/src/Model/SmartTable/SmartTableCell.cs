@@ -1,0 +1,23 @@
+namespace PelneNo.Model.SmartTable
+{
+    public class SmartTableCell
+    {
+        public int Id { get; set; }
+
+        public int SmartTableRowId { get; set; }
+
+        public int SmartTableColumnId { get; set; }
+
+        public string Value { get; set; }
+
+        public SmartTableCell Copy()
+        {
+            SmartTableCell cell = new SmartTableCell()
+            {
+                Value = Value
+            };
+
+            return cell;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+
+using PelneNo.Model.Auditing;
+using PelneNo.Model.Users;
+
+namespace PelneNo.Model.Tasks
+{
+  public class YearlyRepeater : TaskRepeaterBase
+  {
+    public IList<BoardTask> Repeat(UserInfo userinfo, BoardTask task, IList<BoardCategory> categories, TaskRepeatOption repeatOption)
+    {
+      var result = new List<BoardTask>();
+      DateTime currentTime = task.BoardDate.Value;
+      DateTime currentStartEndTime = task.BoardDate.Value;
+      if (task.StartTime != null && task.StartTime < currentTime)
+      {
+        currentStartEndTime = (DateTime)task.StartTime;
+      }
+      while (currentTime <= repeatOption.DueDate)
+      {
+        currentTime = currentTime.AddYears(1);
+        currentStartEndTime = currentStartEndTime.AddYears(1);
+        var newTask = CreateStartEndTimeTask(userinfo, task, currentTime, currentStartEndTime);
+        newTask.SetCreatedBy(userinfo);
+        result.Add(newTask);
+      }
+      return result;
+    }
+
+  }
+}

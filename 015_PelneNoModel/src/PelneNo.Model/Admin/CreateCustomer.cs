@@ -1,0 +1,13 @@
+using PelneNo.Model.Users;
+
+namespace PelneNo.Model.Admin
+{
+    public class CreateCustomer
+    {
+        public Customer Customer { get; set; }
+
+        public CustomerAccount Account { get; set; }
+
+        public UserInfo SupportUser { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PelneNo.Model.Dashboards
+{
+    public class ComponentSettings
+    {
+        public int Id { get; set; }
+
+        public string Settings { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Dashboards
+{
+	public class DashboardWidgetTemplate : WidgetBase
+	{
+        public int DashboardPageTemplateId { get; set; }
+	}
+}

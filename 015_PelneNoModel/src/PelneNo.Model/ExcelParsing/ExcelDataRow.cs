@@ -1,0 +1,7 @@
+namespace PelneNo.Model.ExcelParsing
+{
+    public class ExcelDataRow
+    {
+        public object[] Values { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace PelneNo.Model.Exceptions
+{
+    public class ItemNotFoundException : Exception
+    {
+        public ItemNotFoundException(string msg) : base(msg)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Hours
+{
+    public class ApprovalHourRegistration
+    {
+        public int Id { get; set; }
+    }
+}

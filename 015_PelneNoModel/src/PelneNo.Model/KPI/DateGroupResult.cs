@@ -1,0 +1,30 @@
+using System;
+
+namespace PelneNo.Model.KPI
+{
+    public class DateGroupResult : IDateGroupResult
+    {
+        private double? _value;
+        public string Element { get; set; }
+
+        public DateTime ValueDate { get; set; }
+
+        public double? Value
+        {
+            get
+            {
+                return _value;
+            }
+            set
+            {
+                if (value.HasValue && !double.IsNaN(value.Value))
+                {
+                    _value = value;
+                } else
+                {
+                    _value = null;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace PelneNo.Model.KPI
+{
+    public class TargetGroupResult : GroupResult, IGroupResult
+    {
+        public DateTime? ValueDate { get; set; }
+        public int Count { get; set; }
+        public string TargetIndicator { get; set; }
+        public double? GreenValue { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+namespace PelneNo.Model.KPI
+{
+    public class YearGroupResult : IYearGroupResult
+    {
+        private double? _value;
+        public string Element { get; set; }
+
+        public int Year { get; set; }
+
+        public double? Value
+        {
+            get
+            {
+                return _value;
+            }
+            set
+            {
+                if (value.HasValue && !double.IsNaN(value.Value))
+                {
+                    _value = value;
+                }
+                else
+                {
+                    _value = null;
+                }
+            }
+        }
+    }
+}

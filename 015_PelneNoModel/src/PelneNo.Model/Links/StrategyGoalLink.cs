@@ -1,0 +1,9 @@
+namespace PelneNo.Model.Links
+{
+    public class StrategyGoalLink : BaseLink
+    {
+        public int StrategyGoalId { get; set; }
+
+        public int? AssetId { get; set; }
+    }
+}

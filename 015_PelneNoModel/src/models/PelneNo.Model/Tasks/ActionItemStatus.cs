@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Tasks
+{
+    public class ActionItemStatus
+    {
+        public bool IsActionItem { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace PelneNo.Model.Customers.Invoicing
+{
+    public class CustomerInvoiceInfo
+    {
+        public Customer Customer { get; set; }
+        public CustomerAccount CustomerAccount { get; set; }
+        public string ExternalId { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Linq;
+using GoApi.Core;
+using GoApi.Core.Global;
+
+namespace GoApi.Currency
+{
+    public class CurrencyService : DataObjectBasicService<Currency>
+    {
+        public CurrencyService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("currency/"))
+        { }
+
+        public virtual IQueryable<Currency> GetCurrencies()
+        {
+            return base.Get();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Quavibex.PDS.Domain
+{
+    public class  EOPSkipMnd : BaseEntityWithRegularId
+    {
+        public int Aar { get; set; }
+        public int  Mnd { get; set; }
+        public double? Tonn { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Quavibex.PDS.Domain
+{
+    public enum ApprovalType
+    {
+        Lab,
+        Oppredning,
+        Gruve
+    }
+}

@@ -1,0 +1,10 @@
+namespace Quavibex.PDS.Domain.DataOperations.Administration
+{
+    public class AopOperation : DataOperationBase
+    {
+        public AopOperation()
+        {
+            DatabaseTable = DatabaseTableName.AOPDag;
+        }
+    }
+}

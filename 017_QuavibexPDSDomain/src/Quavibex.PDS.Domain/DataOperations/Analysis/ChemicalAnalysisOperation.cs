@@ -1,0 +1,10 @@
+namespace Quavibex.PDS.Domain.DataOperations.Analysis
+{
+    public class ChemicalAnalysisOperation : DataOperationAnalysis
+    {
+        public ChemicalAnalysisOperation()
+        {
+            DatabaseTable = DatabaseTableName.DriftKjem;
+        }
+    }
+}

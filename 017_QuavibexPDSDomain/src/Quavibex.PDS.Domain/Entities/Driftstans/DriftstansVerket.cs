@@ -1,0 +1,24 @@
+using System;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Quavibex.PDS.Domain
+{
+	public class DriftstansVerket : BaseEntityWithRegularId
+	{
+		public DateTime FraDato { get; set; }
+		public DateTime TilDato { get; set; }
+		public string Beskrivelse { get; set; }
+		public double Timer { get; set; }
+		public double? Tonn { get; set; }  
+		public int? HovedKategoriId { get; set; }
+		public int? UnderkategoriId { get; set; }
+		public string Lokasjon { get; set; }
+		public string LokasjonMaskin { get; set; }
+		public bool HeleVerket { get; set; }
+
+		[NotMapped]
+		public string LokasjonNavn { get; set; }
+		[NotMapped]
+		public string LokasjonMaskinNavn { get; set; }
+	}
+}

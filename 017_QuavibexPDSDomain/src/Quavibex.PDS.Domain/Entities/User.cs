@@ -1,0 +1,7 @@
+namespace Quavibex.PDS.Domain
+{
+    public class FinknuserRegistrerer
+    {
+        public string Navn { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace Quavibex.PDS.Domain
+{
+    public enum MalmgruppeType
+    {
+        Ilmenitt,
+        Magnetitt,
+        Kis,
+        Vektmateriale,
+        Microdense
+    }
+}

@@ -1,0 +1,8 @@
+namespace Quavibex.PDS.Domain
+{
+    public enum ProveBrettAnalyseType
+    {
+        KjemDrift,
+        Skipninger
+    }
+}

@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace PIAdmin.Model
+{
+    public class AttributeList
+    {
+        public IList<PiAttribute> Items { get; set; }
+        
+    }
+}

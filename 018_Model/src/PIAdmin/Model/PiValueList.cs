@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace PIAdmin.Model
+{
+    public class PiValueList
+    {
+        public IList<PiValue> Items { get; set; }
+    }
+}
