@@ -4,7 +4,7 @@ namespace Quavibex.PDS.Domain.Infrastructure
 
     using System;
     using System.Collections.Generic;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     #endregion
 
