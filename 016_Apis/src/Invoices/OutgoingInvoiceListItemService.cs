@@ -36,7 +36,7 @@ namespace GoApi.Invoices
                     queryParameters.Add(parameters);
                 }
 
-                return await GetAsync<IODataResult<OutgoingInvoiceListItem>>("list", queryParameters);
+                return await GetODataResultAsync<OutgoingInvoiceListItem>("list", queryParameters);
             });            
         }
     }

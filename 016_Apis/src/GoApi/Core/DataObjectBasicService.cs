@@ -30,7 +30,7 @@ namespace GoApi.Core
 					{
 						queryParameters.Add(parameters); // add method parameters for url
 					}
-					return await GetAsync<IODataResult<T>>(methodName, queryParameters);
+					return await GetODataResultAsync<T>(methodName, queryParameters);
 				});
 			return res;
 		}

@@ -5,7 +5,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
-using GoApi.Core.Extensions;
 using GoApi.Core.OData;
 using Newtonsoft.Json;
 

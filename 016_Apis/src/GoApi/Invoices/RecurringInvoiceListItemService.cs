@@ -36,7 +36,7 @@ namespace GoApi.Invoices
                     queryParameters.Add(parameters);
                 }
 
-                return await GetAsync<IODataResult<RecurringInvoiceListItem>>("list", queryParameters);
+                return await GetODataResultAsync<RecurringInvoiceListItem>("list", queryParameters);
             });
         }
     }

@@ -25,7 +25,7 @@ namespace GoApi.Client
             {
                 throw new ApiException("You must Get a client before it can be saved.");
             }
-            return Post(null, client);
+            return Post<Client>(null, client);
         }
 
         public ClientContact[] GetContacts()

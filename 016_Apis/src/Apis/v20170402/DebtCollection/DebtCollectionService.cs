@@ -45,7 +45,7 @@ namespace GoApi.DebtCollection
 
         public Stream GetPdf(Guid id)
         {
-            return CallApiMethodAsStream(System.Net.Http.HttpMethod.Get, $"getInvoicePdf/{id}");
+            return CallApiMethodAsStream(System.Net.Http.HttpMethod.Get, $"getInvoicePdf/{id}", null);
         }
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace GoApi.DebtCollection
         /// <returns>The created debt collection case, if the creation was successful</returns>
         public DebtCollectionCase CreateCase(DebtCollectionCase entity)
         {
-            return Post(null, entity);
+            return Post<DebtCollectionCase>(null, entity);
         }
 
         /// <summary>
