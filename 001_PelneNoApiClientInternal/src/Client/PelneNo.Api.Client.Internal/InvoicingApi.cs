@@ -1,6 +1,5 @@
 using PelneNo.Api.Model.Clients;
 using PelneNo.Model.Customers.Invoicing;
-using PelneNo.Integration.ValdeTo.Model;
 using Microsoft.Extensions.Logging;
 using PelneNo.Model.Extensions;
 using PelneNo.Api.Model.Extensions;
@@ -23,12 +22,12 @@ namespace PelneNo.Api.Client.Internal
             return null;
         }
 
-        public async Task<List<Invoice>> GetInvoicesForTimePeriod(DateTime from, DateTime to)
+        public async Task<List<InvoiceInfo>> GetInvoicesForTimePeriod(DateTime from, DateTime to)
         {
             var response = await Client.GetAsync($"{BasePath}/GetInvoicesForPeriod?from={from.ConvertToUtcString()}&to={to.ConvertToUtcString()}");
 
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<List<Invoice>>(response);
+                return await SerializePayload<List<InvoiceInfo>>(response);
             await HandleError(response, true);
             return null;
         }

@@ -6,7 +6,7 @@ namespace PelneNo.Model.Admin
     {
         public Customer Customer { get; set; }
 
-        public CustomerAccount Account { get; set; }
+        public Customers.Invoicing.CustomerAccountInfo Account { get; set; }
 
         public UserInfo SupportUser { get; set; }
     }

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using PelneNo.Model.Dashboards;
-using Microsoft.AspNetCore.Identity;
 
 using Newtonsoft.Json;
 using NodaTime;

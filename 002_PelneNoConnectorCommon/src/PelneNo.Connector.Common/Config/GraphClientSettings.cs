@@ -1,0 +1,5 @@
+namespace PelneNo.Connector.Common.JobConfig;
+
+public class GraphClientSettings
+{
+}

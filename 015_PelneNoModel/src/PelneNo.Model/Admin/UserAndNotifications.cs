@@ -1,0 +1,6 @@
+namespace PelneNo.Model.Admin
+{
+    public class UserAndNotifications
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace PelneNo.Model.Jobs
+{
+    public class Heartbeat
+    {
+        public Guid Id { get; set; }
+        public TimeSpan TimeRunning { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Jobs
+{
+    public class JobType
+    {
+        public string ClassName { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace PelneNo.Model.Persons
+{
+    public class Person
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace PelneNo.Model
+{
+    public class TimePeriod
+    {
+        public DateTime From { get; set; }
+        public DateTime To { get; set; }
+    }
+}

@@ -1,0 +1,56 @@
+using PelneNo.Api.Model.Clients;
+using PelneNo.Api.Model.Extensions;
+using PelneNo.Api.Model.V1;
+using Microsoft.Extensions.Logging;
+
+namespace PelneNo.Api.Client
+{
+    public class DataValuesApi : ApiEndpointBase
+    {
+        public DataValuesApi(HttpClient client, ILogger logger) : base(client, logger, "/v1/datasources")
+        {
+        }
+
+        /// <summary>
+        /// A page of the datasource's values from..to; valueTypeId is a filter such as "Dimension2 eq '26'".
+        /// </summary>
+        public Task<DataValueList> GetValues(int dataSourceId, DateTime from, DateTime to, string valueTypeId = null, int pageIndex = 1, int pageSize = 1000)
+        {
+            var path = $"{BasePath}/{dataSourceId}/values?from={Uri.EscapeDataString(from.ToString("o"))}&to={Uri.EscapeDataString(to.ToString("o"))}"
+                + $"&filter={Uri.EscapeDataString(valueTypeId ?? "")}&pageIndex={pageIndex}&pageSize={pageSize}";
+            return GetResponseAndHandleError<DataValueList>(path);
+        }
+
+        public async Task DeleteValues(int dataSourceId, List<int> ids)
+        {
+            var response = await Client.PostAsync($"{BasePath}/{dataSourceId}/values/delete", ids.AsJson());
+            if (!response.IsSuccessStatusCode)
+                await HandleError(response, true);
+        }
+
+        public async Task WriteDataValue(DataValue value, int dataSourceId)
+        {
+            var response = await Client.PostAsync($"{BasePath}/{dataSourceId}/values", value.AsJson());
+            if (!response.IsSuccessStatusCode)
+                await HandleError(response, true);
+        }
+
+        public async Task WriteDataValues(int dataSourceId, List<DataValue> values)
+        {
+            var response = await Client.PostAsync($"{BasePath}/{dataSourceId}/values/batch", values.AsJson());
+            if (!response.IsSuccessStatusCode)
+                await HandleError(response, true);
+        }
+
+        /// <summary>
+        /// Replaces the datasource's values from..to with the given values.
+        /// </summary>
+        public async Task BatchReplace(int dataSourceId, List<DataValue> values, DateTime from, DateTime to)
+        {
+            var path = $"{BasePath}/{dataSourceId}/values/batchReplace?from={Uri.EscapeDataString(from.ToString("o"))}&to={Uri.EscapeDataString(to.ToString("o"))}";
+            var response = await Client.PostAsync(path, values.AsJson());
+            if (!response.IsSuccessStatusCode)
+                await HandleError(response, true);
+        }
+    }
+}

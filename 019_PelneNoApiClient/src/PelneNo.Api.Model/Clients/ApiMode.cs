@@ -1,0 +1,9 @@
+namespace PelneNo.Api.Model.Clients
+{
+    public enum ApiMode
+    {
+        Debug,
+        Test,
+        Prod
+    }
+}

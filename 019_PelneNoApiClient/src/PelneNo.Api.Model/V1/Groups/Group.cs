@@ -1,0 +1,6 @@
+namespace PelneNo.Api.Model.V1.Groups
+{
+    public class Group
+    {
+    }
+}
