@@ -185,6 +185,7 @@ namespace PelneNo.Scheduler
             }
 
             var schedule = await new StdSchedulerFactory().GetScheduler();
+            Schedule = schedule;
 
             var dataMap = new JobDataMap
             {

@@ -1,0 +1,49 @@
+// Builds the stand-in app: each outside server's stand-in maps its own paths; every request is printed with its body.
+using System.Text.Json.Nodes;
+
+namespace PelneNo.Stubs;
+
+public static class StubApp
+{
+    public static WebApplication Build(string[] args)
+    {
+        var builder = WebApplication.CreateBuilder(args);
+        builder.Logging.ClearProviders();
+        builder.Services.AddSignalR();
+        builder.Services.AddSingleton(new PelneNoState(DataFolder));
+
+        var app = builder.Build();
+        app.Use(async (context, next) =>
+        {
+            context.Request.EnableBuffering();
+            var body = await new StreamReader(context.Request.Body).ReadToEndAsync();
+            context.Request.Body.Position = 0;
+            Console.WriteLine($"{context.Request.Method} {context.Request.Path}{context.Request.QueryString} {body}".TrimEnd());
+            await next();
+        });
+
+        PelneNoApi.Map(app);
+        return app;
+    }
+
+    public static string DataFolder => Path.Combine(AppContext.BaseDirectory, "data");
+
+    /// <summary>
+    /// Every array in the data files whose names start with the given prefix, by property name, concatenated.
+    /// </summary>
+    public static Dictionary<string, JsonArray> LoadArrays(string folder, string prefix)
+    {
+        var arrays = new Dictionary<string, JsonArray>(StringComparer.OrdinalIgnoreCase);
+        foreach (var file in Directory.GetFiles(folder, prefix + "*.json").Order())
+        {
+            foreach (var (name, node) in JsonNode.Parse(File.ReadAllText(file))!.AsObject())
+            {
+                if (!arrays.TryGetValue(name, out var array))
+                    arrays[name] = array = new JsonArray();
+                foreach (var item in node!.AsArray())
+                    array.Add(item!.DeepClone());
+            }
+        }
+        return arrays;
+    }
+}
