@@ -79,7 +79,7 @@ public class SystemHub : Hub
 {
 }
 
-public static class PelneNoApi
+public static class PelneNoApiStub
 {
     public static void Map(WebApplication app)
     {

@@ -22,7 +22,7 @@ public static class StubApp
             await next();
         });
 
-        PelneNoApi.Map(app);
+        PelneNoApiStub.Map(app);
         return app;
     }
 
