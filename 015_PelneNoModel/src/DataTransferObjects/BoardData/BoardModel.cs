@@ -1,6 +1,4 @@
 using PelneNo.Model.Users;
-using PelneNo.Server.Excel;
-using PelneNo.Server.Models;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

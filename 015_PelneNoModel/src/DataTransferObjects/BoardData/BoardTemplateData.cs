@@ -1,7 +1,5 @@
 using PelneNo.Model.Assets;
-using PelneNo.Model.BoardData.Interfaces;
 using PelneNo.Model.SmartTable;
-using PelneNo.Server.Excel;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using PelneNo.Server.Models;
 using System.Collections.Generic;
 
 namespace PelneNo.Model.BoardData

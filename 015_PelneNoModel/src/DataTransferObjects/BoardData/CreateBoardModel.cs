@@ -1,5 +1,4 @@
 using PelneNo.Model.Projects;
-using PelneNo.Server.Models;
 using System.Collections.Generic;
 
 namespace PelneNo.Model.BoardData

@@ -1,6 +1,5 @@
 using PelneNo.Model.SmartActionList;
 using PelneNo.Model.SmartTable;
-using PelneNo.Server.Models;
 using System.Collections.Generic;
 
 namespace PelneNo.Model.BoardData

@@ -4,5 +4,6 @@ namespace PelneNo.Model.SmartTable
     {
         public string Title { get; set; }
         public int BoardId { get; set; }
+        public bool IsWeeklyBoard { get; set; }
     }
 }

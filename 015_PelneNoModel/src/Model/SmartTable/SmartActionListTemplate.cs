@@ -8,8 +8,8 @@ namespace PelneNo.Model.SmartTable
 
         public List<SmartActionListTaskTemplate> Tasks { get; set; }
 
-        public List<SmartTableTemplateColumn> Columns { get; set; }
+        public List<SmartTableColumnTemplate> Columns { get; set; }
 
-        public List<SmartTableTemplateCell> Cells { get; set; }
+        public List<PelneNo.Model.SmartActionList.SmartActionListCellTemplate> Cells { get; set; }
     }
 }

@@ -1,6 +1,6 @@
 using PelneNo.Model.ThreeC;
 
-namespace PelneNo.Model.SystemEvents.ThreeC.PelneNo.Model.SystemEvents
+namespace PelneNo.Model.SystemEvents
 {
     public class ThreeCItemCreated : DigiEvent<ThreeCItemCreatedData>
     {

@@ -1,4 +1,4 @@
-namespace PelneNo.Model.SystemEvents.ThreeC.PelneNo.Model.SystemEvents
+namespace PelneNo.Model.SystemEvents
 {
     public class ThreeCLogCreated : DigiEvent<Board>
     {

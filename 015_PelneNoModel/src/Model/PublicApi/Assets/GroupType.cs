@@ -9,6 +9,7 @@ namespace PelneNo.Model.Assets
         GENERAL,
         BUSINESSUNIT,
         PROJECT,
-        CUSTOMIZED
+        CUSTOMIZED,
+        Asset
     }
 }

@@ -132,7 +132,7 @@ namespace PelneNo.Model.A3
     
         [Obsolete]
         public Project Project { get; set; }
-        public A3Project A3Project { get; set; }
+        public A3ProjectInfo A3Project { get; set; }
         [Obsolete]
         public int? ProjectId { get; set; }
         public int? A3ProjectId { get; set; }

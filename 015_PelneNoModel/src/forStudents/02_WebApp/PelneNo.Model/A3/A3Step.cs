@@ -52,7 +52,7 @@ namespace PelneNo.Model.A3
         public bool IsApproved { get; set; }
         public bool IsActionList { get; set; }
         [NotMapped]
-        public SmartActionList SmartActionList { get; set; }
+        public SmartTable.SmartActionList SmartActionList { get; set; }
 
         public bool IsProjectInfo { get; set; }
         public int SortOrder { get; set; }

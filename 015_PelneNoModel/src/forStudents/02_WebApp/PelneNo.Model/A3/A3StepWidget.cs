@@ -1,5 +1,4 @@
 using PelneNo.Model.Dashboards;
-using PelneNo.Model.IdGenerator;
 
 namespace PelneNo.Model.A3
 {

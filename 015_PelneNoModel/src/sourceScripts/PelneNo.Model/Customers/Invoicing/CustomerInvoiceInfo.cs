@@ -3,7 +3,7 @@ namespace PelneNo.Model.Customers.Invoicing
     public class CustomerInvoiceInfo
     {
         public Customer Customer { get; set; }
-        public CustomerAccount CustomerAccount { get; set; }
+        public CustomerAccountInfo CustomerAccount { get; set; }
         public string ExternalId { get; set; }
     }
 }

@@ -1,0 +1,8 @@
+namespace PelneNo.Model.Assets
+{
+    public class UserAsset
+    {
+        public int AssetId { get; set; }
+        public AssetRoleType AssetRole { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace PelneNo.Model.BoardData
+{
+    public class CategoryStyle
+    {
+    }
+}

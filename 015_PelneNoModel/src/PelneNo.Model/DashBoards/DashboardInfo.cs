@@ -1,0 +1,7 @@
+namespace PelneNo.Model
+{
+    public class DashboardInfo
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace PelneNo.Model.Data
+{
+    public class DataList : DataListInfo
+    {
+        public List<DataListItem> Items { get; set; }
+    }
+}

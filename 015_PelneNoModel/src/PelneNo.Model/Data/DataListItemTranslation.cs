@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Data
+{
+    public class DataListItemTranslation
+    {
+        public CustomLanguageLabelTranslation CustomLanguageLabel { get; set; }
+    }
+}

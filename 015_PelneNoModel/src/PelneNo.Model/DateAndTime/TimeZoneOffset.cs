@@ -1,0 +1,6 @@
+namespace PelneNo.Model.DateAndTime
+{
+    public class TimeZoneOffset
+    {
+    }
+}

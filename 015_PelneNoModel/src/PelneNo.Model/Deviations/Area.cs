@@ -1,0 +1,6 @@
+namespace PelneNo.Model.Deviations
+{
+    public class Area
+    {
+    }
+}

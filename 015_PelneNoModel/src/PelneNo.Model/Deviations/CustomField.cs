@@ -1,0 +1,6 @@
+namespace PelneNo.Model
+{
+    public class CustomField
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Deviations
+{
+    public class DeviationConsequences
+    {
+        public int DeviationId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Deviations
+{
+    public class DeviationDueDate
+    {
+        public int DeviationId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Deviations
+{
+    public class DeviationEvaluation
+    {
+        public int DeviationId { get; set; }
+    }
+}

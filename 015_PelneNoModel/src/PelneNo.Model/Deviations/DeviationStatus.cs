@@ -1,0 +1,7 @@
+namespace PelneNo.Model
+{
+    public enum DeviationStatus
+    {
+        New, InProgress, Implemented, Rejected
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Deviations
+{
+    public class DeviationTypeField
+    {
+        public string Label { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model
+{
+    public class LossTypeTranslation
+    {
+        public CustomLanguageLabelTranslation CustomLanguageLabel { get; set; }
+    }
+}

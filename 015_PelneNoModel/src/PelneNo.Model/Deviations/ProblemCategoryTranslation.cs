@@ -1,0 +1,7 @@
+namespace PelneNo.Model
+{
+    public class ProblemCategoryTranslation
+    {
+        public CustomLanguageLabelTranslation CustomLanguageLabel { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace PelneNo.Model
+{
+    public class ProblemReason
+    {
+        public int Id { get; set; }
+        public string Title { get; set; }
+        public string Description { get; set; }
+        public int? AssetId { get; set; }
+        public bool IsDeleted { get; set; }
+        public int? SortOrder { get; set; }
+        public ICollection<ProblemReasonTranslation> ProblemReasonTranslations { get; set; }
+    }
+}

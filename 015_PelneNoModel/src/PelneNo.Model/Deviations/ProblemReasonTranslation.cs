@@ -1,0 +1,7 @@
+namespace PelneNo.Model
+{
+    public class ProblemReasonTranslation
+    {
+        public CustomLanguageLabelTranslation CustomLanguageLabel { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace PelneNo.Model.Deviations.Query
+{
+    public class DeviationTableValue
+    {
+        public DateTime? DueDate { get; set; }
+        public DateTime? StatusImplementedDate { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Improvement
+{
+    public class ImprovementEvaluation
+    {
+        public int SuggestionId { get; set; }
+    }
+}

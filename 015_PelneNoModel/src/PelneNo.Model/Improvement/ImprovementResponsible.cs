@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Improvement
+{
+    public class ImprovementResponsible
+    {
+        public int SuggestionId { get; set; }
+    }
+}

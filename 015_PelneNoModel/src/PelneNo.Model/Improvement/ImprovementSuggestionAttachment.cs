@@ -1,0 +1,6 @@
+namespace PelneNo.Model.Improvement
+{
+    public class ImprovementSuggestionAttachment
+    {
+    }
+}

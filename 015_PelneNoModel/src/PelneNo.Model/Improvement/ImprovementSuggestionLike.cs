@@ -1,0 +1,7 @@
+namespace PelneNo.Model
+{
+    public class ImprovementSuggestionLike
+    {
+        public int ImprovementSuggestionId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace PelneNo.Model.KPI
+{
+    public class DataSourceTag
+    {
+    }
+}

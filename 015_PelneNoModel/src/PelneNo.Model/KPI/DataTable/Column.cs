@@ -1,0 +1,7 @@
+namespace PelneNo.Model.KPI.DataTable
+{
+    public class Column
+    {
+        public string Field { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace PelneNo.Model.KPI.Filter
+{
+    public class FilterElement
+    {
+    }
+}

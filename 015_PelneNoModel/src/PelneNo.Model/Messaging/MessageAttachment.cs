@@ -1,0 +1,6 @@
+namespace PelneNo.Model.Messaging
+{
+    public class MessageAttachment
+    {
+    }
+}

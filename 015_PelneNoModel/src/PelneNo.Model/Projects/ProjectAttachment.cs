@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Projects
+{
+    public class ProjectAttachment
+    {
+        public int ProjectId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Projects
+{
+    public class ProjectUserInfo
+    {
+        public int ProjectId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.SmartTable
+{
+    public class SmartTableColumnTemplate
+    {
+        public int SortOrder { get; set; }
+    }
+}

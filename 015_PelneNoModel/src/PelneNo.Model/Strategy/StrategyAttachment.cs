@@ -1,0 +1,7 @@
+namespace PelneNo.Model
+{
+    public class StrategyAttachment
+    {
+        public int StrategyGoalId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.SystemEvents
+{
+    public class DeviationStatus
+    {
+        public int DeviationId { get; set; }
+    }
+}

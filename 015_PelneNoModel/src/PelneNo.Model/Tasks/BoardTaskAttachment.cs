@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Tasks
+{
+    public class BoardTaskAttachment
+    {
+        public string FileInfoId { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.ThreeC
+{
+    public class ThreeCItem
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace PelneNo.Model.ThreeC
+{
+    public class ThreeCItemConcern
+    {
+        public int BoardTaskId { get; set; }
+    }
+}

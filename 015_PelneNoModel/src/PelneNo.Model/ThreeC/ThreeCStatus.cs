@@ -1,0 +1,7 @@
+namespace PelneNo.Model.ThreeC
+{
+    public class ThreeCStatus
+    {
+        public int BoardTaskId { get; set; }
+    }
+}

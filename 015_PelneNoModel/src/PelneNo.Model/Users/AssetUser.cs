@@ -1,0 +1,7 @@
+namespace PelneNo.Model.Users
+{
+    public class AssetUser
+    {
+        public string FullName { get; set; }
+    }
+}
