@@ -35,6 +35,7 @@ namespace PelneNo.Model.KPI
                 fromDate = fromDate.PlusDays(7);
             }
 
+            if (result.Count == 0 && fromDate.CompareTo(toDate) <= 0) result.Add(new WeekAndYear(yearTo, weekTo));
             if (result.Count > 0)
             {
                 var lastWeekAndYear = result.Last();

@@ -81,12 +81,14 @@ namespace PelneNo.Model
             {
                 case ImprovementStatus.Suggested:
                     StatusPlannedDate = null;
+                    StatusInProgressDate = null;
                     StatusImplementedDate = null;
                     StatusEvaluatedDate = null;
                     StatusArchivedDate = null;
                     break;
                 case ImprovementStatus.Planned:
                     StatusPlannedDate = DateTime.UtcNow;
+                    StatusInProgressDate = null;
                     StatusImplementedDate = null;
                     StatusEvaluatedDate = null;
                     StatusArchivedDate = null;

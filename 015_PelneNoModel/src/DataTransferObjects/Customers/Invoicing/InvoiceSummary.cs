@@ -19,7 +19,7 @@ namespace PelneNo.Model.Customers.Invoicing
         {
             CurrentTerm.From = from;
             CurrentTerm.To = to;
-            LastTerm.From = CurrentTerm.From.AddMonths(-1).LastDayOfMonth();
+            LastTerm.From = CurrentTerm.From.AddMonths(-1).FirstDayOfMonth();
             LastTerm.To = CurrentTerm.From.AddSeconds(-1);
         }
 
@@ -28,7 +28,7 @@ namespace PelneNo.Model.Customers.Invoicing
             var date = DateTime.UtcNow;
             CurrentTerm.From = date.FirstDayOfMonth();
             CurrentTerm.To = date.LastDayOfMonth();
-            LastTerm.From = CurrentTerm.From.AddMonths(-1).LastDayOfMonth();
+            LastTerm.From = CurrentTerm.From.AddMonths(-1).FirstDayOfMonth();
             LastTerm.To = CurrentTerm.From.AddSeconds(-1);
         }
         public TimePeriod CurrentTerm { get; set; } = new TimePeriod();
