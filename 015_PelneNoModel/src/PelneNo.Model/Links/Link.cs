@@ -1,8 +1,7 @@
 namespace PelneNo.Model
 {
-    public class Link
+    public class Link : Links.BaseLink
     {
-        public int Id { get; set; }
         public int? ProjectId { get; set; }
         public int? A3Id { get; set; }
     }
