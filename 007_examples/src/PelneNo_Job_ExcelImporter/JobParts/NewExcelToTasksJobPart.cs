@@ -39,7 +39,7 @@ namespace PelneNo.Jobs.ExcelImporter.JobParts
                 var countSuccess = 0;
                 var countError = 0;
 
-                foreach (var recordResult in excelReader.ReadRowsFromSheet(_config.ColumnMappings, 0, 0))
+                foreach (var recordResult in excelReader.ReadRowsFromSheet(_config.ColumnMappings, 0, _config.startRow))
                 {
                     if (recordResult.Status == ExcelReadRowStatus.Success)
                     {
