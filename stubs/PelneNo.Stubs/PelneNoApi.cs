@@ -194,9 +194,13 @@ public static class PelneNoApiStub
 
         app.MapDelete("/v0/datasources/{id:int}/deleteAllValues", (int id) =>
         {
+            if (state.Find("dataSources", "id", id.ToString()) == null)
+                return Results.NotFound();
             state.RemoveWhere("dataValues", v => PelneNoState.Number(v, "dataSourceId") == id);
-            return true;
+            return Results.Ok(true);
         });
+
+        MapAdmin(app, state);
 
         app.MapGet("/v1/datalists/{id:int}/items", (int id) =>
             PelneNoState.Get(state.Find("dataLists", "id", id.ToString()), "items") is JsonArray items ? Results.Ok(items) : Results.NotFound());
@@ -214,6 +218,121 @@ public static class PelneNoApiStub
         app.MapPost("/v1/projects", (JsonObject project) => state.Add("projects", project));
         app.MapGet("/v1/users", () => state["users"]);
         app.MapPost("/v1/tasks", (JsonObject task) => state.Add("tasks", task));
+    }
+
+    /// <summary>
+    /// The internal API's administration calls: job parts, users, customers (items shaped as {customer, account,
+    /// supportUser}; "active": false leaves one out), their invoices, product orders and the project contacts.
+    /// </summary>
+    private static void MapAdmin(WebApplication app, PelneNoState state)
+    {
+        JsonArray? Parts(int jobId) => state.Find("jobs", "id", jobId.ToString()) is { } job
+            ? PelneNoState.Get(job, "jobParts") as JsonArray ?? (JsonArray)(job["jobParts"] = new JsonArray())
+            : null;
+        JsonNode? Part(int jobId, int id) => Parts(jobId)?.FirstOrDefault(p => PelneNoState.Number(p, "id") == id);
+
+        app.MapPost("/v0/connectors/jobs/{jobId:int}/jobparts", (int jobId, JsonObject part) =>
+        {
+            if (Parts(jobId) is not { } parts)
+                return Results.NotFound();
+            PelneNoState.Set(part, "id", state.NextId());
+            PelneNoState.Set(part, "jobId", jobId);
+            lock (state) parts.Add(part);
+            return Results.Ok(part);
+        });
+
+        app.MapPut("/v0/connectors/jobs/{jobId:int}/jobparts/{id:int}", (int jobId, int id, JsonObject part) =>
+            Part(jobId, id) is { } old ? Results.Ok(Replace(old, part)) : Results.NotFound());
+
+        app.MapDelete("/v0/connectors/jobs/{jobId:int}/jobparts/{id:int}", (int jobId, int id) =>
+        {
+            if (Part(jobId, id) is not { } part)
+                return Results.NotFound();
+            lock (state) Parts(jobId)!.Remove(part);
+            return Results.Ok();
+        });
+
+        app.MapPost("/v0/Users", (JsonObject user) =>
+        {
+            PelneNoState.Set(user, "id", state.NextId().ToString());
+            lock (state) state["users"].Add(user);
+            return user;
+        });
+        app.MapPut("/v0/Users/UpdateByUserName", (string userName, JsonObject user) =>
+            state.Find("users", "email", userName) is { } old ? Results.Ok(Replace(old, user)) : Results.NotFound());
+        app.MapPut("/v0/Users/{userId}", (string userId, JsonObject user) =>
+            state.Find("users", "id", userId) is { } old ? Results.Ok(Replace(old, user)) : Results.NotFound());
+        app.MapDelete("/v0/Users/{userId}", (string userId) =>
+        {
+            if (state.Find("users", "id", userId) is not { } user)
+                return Results.NotFound();
+            state.RemoveWhere("users", u => u == user);
+            return Results.Ok(user);
+        });
+
+        IEnumerable<JsonNode> Active() => state["customers"].Where(c => PelneNoState.Text(c, "active") != "false")!;
+        JsonNode? Customer(int id) => state["customers"].FirstOrDefault(c => PelneNoState.Number(PelneNoState.Get(c, "customer"), "id") == id);
+        JsonNode? Account(string customerNumber) => state["customers"].Select(c => PelneNoState.Get(c, "account"))
+            .FirstOrDefault(a => PelneNoState.Text(a, "externalId") == customerNumber);
+        bool InPeriod(JsonNode? item, string field, string from, string to) =>
+            PelneNoState.Date(PelneNoState.Text(item, field)!) is var date && date >= PelneNoState.Date(from) && date <= PelneNoState.Date(to);
+        JsonArray Invoices(string from, string to) =>
+            new(state["invoices"].Where(i => InPeriod(i, "invoiceDate", from, to)).Select(i => i!.DeepClone()).ToArray());
+
+        app.MapGet("/v0/system/activecustomers", Active);
+        app.MapGet("/v0/System/payingcustomers", () => Active().Where(c => PelneNoState.Text(PelneNoState.Get(c, "customer"), "isPaying") == "true"));
+        app.MapGet("/v0/System/usersfromcustomer/{customerId:int}", (int customerId) =>
+            Customer(customerId) == null ? Results.NotFound() : Results.Ok(state["users"].Where(u => PelneNoState.Number(u, "customerId") == customerId)));
+        app.MapGet("/v0/System/projectcontactperson/{projectId:int}", (int projectId) => Found(state.Find("projectContacts", "projectId", projectId.ToString())));
+        app.MapGet("/v0/System/productorders/{customerId:int}", (int customerId) =>
+            state["productOrders"].Where(o => PelneNoState.Number(o, "customerId") == customerId));
+
+        app.MapGet("/v0/invoices/GetInvoicesForPeriod", Invoices);
+        app.MapGet("/v0/invoices/GetInvoiceSummaryForPeriod", (string from, string to) =>
+        {
+            var (start, created) = (PelneNoState.Date(from), Invoices(from, to));
+            var lastTerm = new JsonObject { ["from"] = new DateTime(start.Year, start.Month, 1).AddMonths(-1), ["to"] = start.AddSeconds(-1) };
+            return new JsonObject
+            {
+                ["invoicingTimePeriod"] = new JsonObject { ["currentTerm"] = new JsonObject { ["from"] = start, ["to"] = PelneNoState.Date(to) }, ["lastTerm"] = lastTerm },
+                ["result"] = new JsonObject { ["totalProcessed"] = created.Count, ["invoicesCreated"] = created },
+            };
+        });
+        app.MapGet("/v0/invoices/GetLicenseOrdersForPeriod", (string from, string to) =>
+            state["productOrders"].Where(o => InPeriod(o, "startDate", from, to)).Select(o => new JsonObject
+            {
+                ["customerId"] = PelneNoState.Number(o, "customerId"),
+                ["customerName"] = PelneNoState.Text(PelneNoState.Get(Customer(PelneNoState.Number(o, "customerId") ?? 0), "customer"), "name"),
+                ["licenceCount"] = PelneNoState.Number(o, "quantity"),
+                ["licenceType"] = PelneNoState.Text(o, "productPartName"),
+                ["orderDate"] = PelneNoState.Text(o, "startDate"),
+                ["orderBy"] = PelneNoState.Text(o, "createdByUser"),
+            }));
+        app.MapGet("/v0/invoices/GetCustomerPaymentInfo", () =>
+            new JsonObject { ["customerAccounts"] = new JsonArray(Active().Select(c => PelneNoState.Get(c, "account")!.DeepClone()).ToArray()) });
+        app.MapPut("/v0/invoices/UpdateCustomerNumber/{customerId:int}", (int customerId, JsonElement customerNumber) =>
+        {
+            if (PelneNoState.Get(Customer(customerId), "account") is not { } account)
+                return Results.NotFound();
+            PelneNoState.Set(account, "externalId", customerNumber.GetString());
+            return Results.Ok(true);
+        });
+        app.MapPut("/v0/invoices/UpdatePaymentDetails/{customerNumber}", (string customerNumber, JsonObject details) =>
+        {
+            if (Account(customerNumber) is not { } account)
+                return Results.NotFound();
+            PelneNoState.Set(account, "customerPaymentDetails", details);
+            return Results.Ok(details);
+        });
+    }
+
+    /// <summary>Sets the item's fields to the sent ones, keeping its ids; returns it.</summary>
+    private static JsonNode Replace(JsonNode item, JsonObject sent)
+    {
+        foreach (var (name, value) in sent.ToList())
+            if (name.ToLowerInvariant() is not ("id" or "jobid"))
+                PelneNoState.Set(item, name, value?.DeepClone());
+        return item;
     }
 
     private static IResult Found(JsonNode? item) => item == null ? Results.NotFound() : Results.Ok(item);
