@@ -25,7 +25,7 @@ public sealed class StubFixture : IAsyncLifetime
     public WebApplication App { get; private set; }
     public string Url { get; private set; }
     public PelneNoState State => App.Services.GetRequiredService<PelneNoState>();
-    public ILoggerFactory LoggerFactory { get; } = Microsoft.Extensions.Logging.LoggerFactory.Create(_ => { });
+    public ILoggerFactory LoggerFactory { get; } = Microsoft.Extensions.Logging.LoggerFactory.Create(b => b.SetMinimumLevel(LogLevel.Debug));
 
     static StubFixture()
     {

@@ -4,7 +4,6 @@ using System.Net.Http.Headers;
 using Dapper;
 using PelneNo.Connector.Common;
 using PelneNo.Connector.Common.Interfaces;
-using PelneNo.Model.DataSources;
 using PelneNo.Model.Jobs;
 using PIAdmin.Model;
 using Quartz;
@@ -49,16 +48,16 @@ public class AttributeExportJob : IPelneNoJob
         logger = factory.CreateLogger("AttributeExportJob");
         logger.LogInformation("AttributeExportJob execute");
 
+        PelneNoService = (IPelneNoService)context.JobDetail.JobDataMap["service"];
+        StartTime = (DateTime)context.JobDetail.JobDataMap["startTime"];
+        JobDetails = (Job)context.JobDetail.JobDataMap["job"];
+
         _jobLogger = new JobLogger(PelneNoService.ApiInternalClient.Internal.Analytics, JobDetails.ConnectorId, JobDetails.Id, logger);
 
         try
         {
             await _jobLogger.Started();
             logger.LogDebug("Exporting Pi attributes");
-            PelneNoService = (IPelneNoService)context.JobDetail.JobDataMap["service"];
-            StartTime = (DateTime)context.JobDetail.JobDataMap["startTime"];
-            
-            JobDetails = (Job)context.JobDetail.JobDataMap["job"];
             
             var attributes = new List<PiAttribute>();
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Windows.Data;
 
 namespace PIAdmin.Model
 {
@@ -25,6 +24,6 @@ namespace PIAdmin.Model
         public IList<PiAttribute> Attributes { get; set; }
         public IList<string> Categories { get; set; }
         public ObservableCollection<PiElement> Elements { get; set; }
-        public IList Children => new CompositeCollection {new CollectionContainer {Collection = Elements}, new CollectionContainer {Collection = Attributes}};
+        public IList Children => Elements.Cast<object>().Concat(Attributes ?? new List<PiAttribute>()).ToList();
     }
 }
