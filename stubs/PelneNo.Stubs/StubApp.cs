@@ -12,6 +12,7 @@ public static class StubApp
         builder.Services.AddSignalR();
         builder.Services.AddSingleton(new PelneNoState(DataFolder));
         builder.Services.AddSingleton(new HistorianState(DataFolder));
+        builder.Services.AddSingleton(new PiWebApiState(DataFolder));
 
         var app = builder.Build();
         app.Use(async (context, next) =>
@@ -25,6 +26,7 @@ public static class StubApp
 
         PelneNoApiStub.Map(app);
         HistorianApiStub.Map(app);
+        PiWebApiStub.Map(app);
         return app;
     }
 
