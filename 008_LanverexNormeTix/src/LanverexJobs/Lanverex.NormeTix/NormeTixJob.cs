@@ -30,6 +30,7 @@ namespace PelneNo.Jobs.Lanverex.NormeTix
             IConfigurationRoot config = PelneNoConfigurationBuilder.GetConfig();
             string appKey = config.GetValue<string>("NormeTix:applicationKey");
             string clientKey = config.GetValue<string>("NormeTix:clientKey");
+            string debugEndPointUrl = config.GetValue<string>("NormeTix:debugEndPointUrl");
 
             PelneNoService = (IPelneNoService)context.JobDetail.JobDataMap["service"];
             PublicApiVersion1 PublicApiV1 = PelneNoService.ApiClient.Version1;
@@ -39,7 +40,7 @@ namespace PelneNo.Jobs.Lanverex.NormeTix
             {
                 await _jobLogger.Started();
 
-                var service = new NormeTixService(applicationKey: appKey, clientKey: clientKey);
+                var service = new NormeTixService(applicationKey: appKey, clientKey: clientKey, debugEndPointUrl: debugEndPointUrl);
                 await service.Connect();
                 await _jobLogger.Information("Service connected");
 

@@ -11,14 +11,14 @@ namespace PelneNo.Jobs.Lanverex.NormeTix
     {
         private readonly AuthorizationSettings authorizationSettings;
         private Go api;
-        public NormeTixService(string applicationKey, string clientKey)
+        public NormeTixService(string applicationKey, string clientKey, string debugEndPointUrl = null)
         {
             this.authorizationSettings = new AuthorizationSettings
             {
                 ApplicationKey = applicationKey,
                 ClientKey = clientKey,
                 TokenStore = new InMemoryTokenStore(),
-                EndPointHost = Settings.EndPointMode.Demo
+                EndPointHost = string.IsNullOrEmpty(debugEndPointUrl) ? Settings.EndPointMode.Demo : new Settings.Host(Settings.EndPointMode.Debug, debugEndPointUrl)
             };
 
         }

@@ -2,6 +2,7 @@ using PelneNo.Api.Model.V1.Projects;
 using PelneNo.Api.Model.V1.Users;
 using GoApi.Party;
 using GoApi.Projects;
+using Project = GoApi.Projects.Project;
 
 namespace PelneNo.Jobs.Lanverex.NormeTix.Handlers
 {
