@@ -13,6 +13,7 @@ public static class StubApp
         builder.Services.AddSingleton(new PelneNoState(DataFolder));
         builder.Services.AddSingleton(new HistorianState(DataFolder));
         builder.Services.AddSingleton(new PiWebApiState(DataFolder));
+        builder.Services.AddSingleton(new AccountingState(DataFolder));
 
         var app = builder.Build();
         app.Use(async (context, next) =>
@@ -27,6 +28,7 @@ public static class StubApp
         PelneNoApiStub.Map(app);
         HistorianApiStub.Map(app);
         PiWebApiStub.Map(app);
+        AccountingApiStub.Map(app);
         return app;
     }
 
