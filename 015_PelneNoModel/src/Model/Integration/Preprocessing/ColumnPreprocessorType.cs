@@ -2,7 +2,7 @@ namespace PelneNo.Model.Integration.Preprocessing
 {
     public enum ColumnPreprocessorType
     {
-        DaldevikTappingValueBitStatus,
-        DaldevikTappingDataListBitStatus
+        tapping_value,
+        tapping_datalist
     }
 }
