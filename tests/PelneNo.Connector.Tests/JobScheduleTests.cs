@@ -19,7 +19,7 @@ public class JobScheduleTests(StubFixture stub) : IClassFixture<StubFixture>
         await schedule.SetJobSchedule(stub.CreateService());
         var scheduled = await schedule.Schedule.GetJobKeys(GroupMatcher<JobKey>.AnyGroup());
         await schedule.CancelSchedule();
-        Assert.Single(scheduled);
+        Assert.Equal(stub.Count("jobs", j => (bool)j["enabled"]!), scheduled.Count);
 
         AddJob(3, true, "NoSuchJob");
         var other = await stub.CreateScheduler();
