@@ -11,6 +11,7 @@ public static class StubApp
         builder.Logging.ClearProviders();
         builder.Services.AddSignalR();
         builder.Services.AddSingleton(new PelneNoState(DataFolder));
+        builder.Services.AddSingleton(new MailState(DataFolder));
 
         var app = builder.Build();
         app.Use(async (context, next) =>
@@ -23,6 +24,7 @@ public static class StubApp
         });
 
         PelneNoApiStub.Map(app);
+        MailApiStub.Map(app);
         return app;
     }
 

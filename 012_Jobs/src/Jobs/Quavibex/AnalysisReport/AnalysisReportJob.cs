@@ -22,6 +22,7 @@ namespace PelneNo.Jobs.Quavibex.AnalysisReport
         private EmailService _emailService;
         private readonly string ConnectionString;
         private readonly string MailApiKey;
+        private readonly string MailHost;
         private JobLogger _jobLogger;
         public Job JobDetails { get; set; }
         public IPelneNoService PelneNoService { get; set; }
@@ -34,6 +35,7 @@ namespace PelneNo.Jobs.Quavibex.AnalysisReport
             this._statusService = new StatusService(this.ConnectionString);
             this._emailService = new EmailService(this.ConnectionString);
             this.MailApiKey = config.GetValue<string>("Mail:ApiKey");
+            this.MailHost = config.GetValue<string>("Mail:Host");
         }
 
         public async Task Execute(IJobExecutionContext context)
@@ -76,7 +78,7 @@ namespace PelneNo.Jobs.Quavibex.AnalysisReport
 
                 if (String.IsNullOrEmpty(JobDetails.Filter1)) //debug flag set to not sending out mail to recipients
                 {
-                    await new MailSender().SendReport(report, emails, this.MailApiKey);
+                    await new MailSender().SendReport(report, emails, this.MailApiKey, this.MailHost);
                     logger.LogDebug($"{report.FileName} sent to recipients.");
                 }
                 else

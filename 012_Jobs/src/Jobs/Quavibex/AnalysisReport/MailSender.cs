@@ -10,9 +10,9 @@ namespace PelneNo.Jobs.Quavibex.AnalysisReport;
 public class MailSender
 {
 
-    public async Task SendReport(ExcelReport report, List<string> emails, string token)
+    public async Task SendReport(ExcelReport report, List<string> emails, string token, string host)
     {
-        var client = new SendGridClient(token);
+        var client = new SendGridClient(token, host);
         var from = new EmailAddress("pds-noreply@reports.example");
         var subject = "PDS AUTO-MAIL - Dagens hovedanalyser - " + report.FileName;
         var to = new List<EmailAddress>(emails.Select(e => new EmailAddress(e)).Distinct()).ToList();
