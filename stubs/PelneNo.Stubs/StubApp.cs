@@ -14,6 +14,7 @@ public static class StubApp
         builder.Services.AddSingleton(new HistorianState(DataFolder));
         builder.Services.AddSingleton(new PiWebApiState(DataFolder));
         builder.Services.AddSingleton(new AccountingState(DataFolder));
+        builder.Services.AddSingleton(new MailState(DataFolder));
 
         var app = builder.Build();
         app.Use(async (context, next) =>
@@ -29,6 +30,7 @@ public static class StubApp
         HistorianApiStub.Map(app);
         PiWebApiStub.Map(app);
         AccountingApiStub.Map(app);
+        MailApiStub.Map(app);
         return app;
     }
 
