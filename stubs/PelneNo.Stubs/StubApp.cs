@@ -11,6 +11,8 @@ public static class StubApp
         builder.Logging.ClearProviders();
         builder.Services.AddSignalR();
         builder.Services.AddSingleton(new PelneNoState(DataFolder));
+        builder.Services.AddSingleton(new SignInState(DataFolder));
+        builder.Services.AddSingleton(new ProductionState(DataFolder));
 
         var app = builder.Build();
         app.Use(async (context, next) =>
@@ -23,6 +25,8 @@ public static class StubApp
         });
 
         PelneNoApiStub.Map(app);
+        SignInStub.Map(app);
+        ProductionApiStub.Map(app);
         return app;
     }
 

@@ -26,6 +26,7 @@ namespace PelneNo.Jobs.Galrevo.Direct.Model
             if (jobConfig.ShiftConfig != null)
             {
                 ShiftList = await publicApiVersion1.Datalists.GetItemsForList(jobConfig.ShiftConfig.ShiftListId);
+                ShiftList = await SyncDataList(jobConfig.ShiftConfig.ShiftListId, ShiftList, jobConfig.ShiftConfig.Shifts.Select(s => s.Identifier).ToList());
             }
         }
 
