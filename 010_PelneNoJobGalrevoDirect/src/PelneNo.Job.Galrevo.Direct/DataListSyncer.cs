@@ -49,7 +49,7 @@ namespace PelneNo.Jobs.Galrevo.Direct.Model
             var newItems = identiFiers
                 .Where(i => !string.IsNullOrEmpty(i))
                 .Select(i => i.Trim().ToUpper())
-                .ToList()
+                .Distinct()
                 .Where(i => !list.Any(l => l.Identifier.Trim().ToUpper() == i))
                 .ToList();
             foreach (var item in newItems)
