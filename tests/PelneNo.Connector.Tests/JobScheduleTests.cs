@@ -1,4 +1,5 @@
 using PelneNo.Model.Jobs;
+using PelneNo.Stubs;
 using Quartz;
 using Quartz.Impl.Matchers;
 
@@ -19,7 +20,7 @@ public class JobScheduleTests(StubFixture stub) : IClassFixture<StubFixture>
         await schedule.SetJobSchedule(stub.CreateService());
         var scheduled = await schedule.Schedule.GetJobKeys(GroupMatcher<JobKey>.AnyGroup());
         await schedule.CancelSchedule();
-        Assert.Single(scheduled);
+        Assert.Equal(stub.Count("jobs", j => PelneNoState.Text(j, "enabled") == "true"), scheduled.Count);
 
         AddJob(3, true, "NoSuchJob");
         var other = await stub.CreateScheduler();
