@@ -76,13 +76,13 @@ public class GalrevoDirectJobTests(StubFixture stub) : IClassFixture<StubFixture
 
             await stub.RunJobOnce(Job(30));
             await stub.RunJobOnce(Job(30));
+            await StubFixture.WaitFor(() => stub.LogMessages(30).Count(m => m == "jobFinished: Job finished") == 2);
         }
         finally
         {
             await stop();
         }
 
-        await StubFixture.WaitFor(() => stub.LogMessages(30).Count(m => m == "jobFinished: Job finished") == 2);
         Assert.DoesNotContain(stub.LogMessages(30), m => m.StartsWith("error"));
         Assert.Equal(["PRESS1", "PRESS2", "M-101", "M-102", "M-201", "SAW1"], Items(31).Select(i => PelneNoState.Text(i, "identifier")));
         Assert.Equal(["BRACKET", "COATING", "FRAME"], Items(32).Select(i => PelneNoState.Text(i, "identifier")));
