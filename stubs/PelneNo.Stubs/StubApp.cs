@@ -15,6 +15,8 @@ public static class StubApp
         builder.Services.AddSingleton(new PiWebApiState(DataFolder));
         builder.Services.AddSingleton(new AccountingState(DataFolder));
         builder.Services.AddSingleton(new MailState(DataFolder));
+        builder.Services.AddSingleton(new SignInState(DataFolder));
+        builder.Services.AddSingleton(new ProductionState(DataFolder));
 
         var app = builder.Build();
         app.Use(async (context, next) =>
@@ -31,6 +33,8 @@ public static class StubApp
         PiWebApiStub.Map(app);
         AccountingApiStub.Map(app);
         MailApiStub.Map(app);
+        SignInStub.Map(app);
+        ProductionApiStub.Map(app);
         return app;
     }
 

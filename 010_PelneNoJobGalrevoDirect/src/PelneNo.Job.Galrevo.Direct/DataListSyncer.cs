@@ -26,6 +26,7 @@ namespace PelneNo.Jobs.Galrevo.Direct.Model
             if (jobConfig.ShiftConfig != null)
             {
                 ShiftList = await publicApiVersion1.Datalists.GetItemsForList(jobConfig.ShiftConfig.ShiftListId);
+                ShiftList = await SyncDataList(jobConfig.ShiftConfig.ShiftListId, ShiftList, jobConfig.ShiftConfig.Shifts.Select(s => s.Identifier).ToList());
             }
         }
 
@@ -48,7 +49,7 @@ namespace PelneNo.Jobs.Galrevo.Direct.Model
             var newItems = identiFiers
                 .Where(i => !string.IsNullOrEmpty(i))
                 .Select(i => i.Trim().ToUpper())
-                .ToList()
+                .Distinct()
                 .Where(i => !list.Any(l => l.Identifier.Trim().ToUpper() == i))
                 .ToList();
             foreach (var item in newItems)
