@@ -10,14 +10,12 @@ using System.Text.RegularExpressions;
 
 namespace PelneNo.Stubs;
 
-public class AccountingState
+public class AccountingState : StubState
 {
-    private readonly Dictionary<string, JsonArray> collections;
     private long nextId = 1000;
 
-    public AccountingState(string dataFolder)
+    public AccountingState(string dataFolder) : base(dataFolder, "accounting")
     {
-        collections = StubApp.LoadArrays(dataFolder, "accounting");
         foreach (var transaction in this["timeTransactions"])
         {
             var daysAgo = PelneNoState.Number(transaction, "daysAgo") ?? 0;
@@ -29,20 +27,6 @@ public class AccountingState
     /// <summary>Issued access tokens: token → expiry (UTC); refresh tokens: token → client key.</summary>
     public Dictionary<string, DateTime> Tokens { get; } = new();
     public Dictionary<string, string> RefreshTokens { get; } = new();
-
-    /// <summary>A collection by name: clients, timeTransactions, or a resource (employee, project, product ...).</summary>
-    public JsonArray this[string name]
-    {
-        get
-        {
-            lock (collections)
-            {
-                if (!collections.TryGetValue(name, out var array))
-                    collections[name] = array = new JsonArray();
-                return array;
-            }
-        }
-    }
 
     public long NextId() => Interlocked.Increment(ref nextId);
 }

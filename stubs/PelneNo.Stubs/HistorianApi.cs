@@ -8,11 +8,8 @@ using System.Text.Json.Nodes;
 
 namespace PelneNo.Stubs;
 
-public class HistorianState(string dataFolder)
-{
-    /// <summary>The tags: name, time zone of their local time stamps, points (minutesAgo, value).</summary>
-    public JsonArray Tags { get; } = StubApp.LoadArrays(dataFolder, "historian").GetValueOrDefault("tags") ?? new JsonArray();
-}
+/// <summary>The tags ("tags"): name, time zone of their local time stamps, points (minutesAgo, value).</summary>
+public class HistorianState(string dataFolder) : StubState(dataFolder, "historian");
 
 public static class HistorianApiStub
 {
@@ -29,7 +26,7 @@ public static class HistorianApiStub
                 var name = PelneNoState.Text(request, "tag") ?? "";
                 if (PelneNoState.Text(request, "isTagToUpper") != "false")
                     name = name.ToUpperInvariant();
-                var tag = state.Tags.FirstOrDefault(t => PelneNoState.Text(t, "tag") == name);
+                var tag = state["tags"].FirstOrDefault(t => PelneNoState.Text(t, "tag") == name);
                 if (tag == null)
                     return Results.Text($"Tag '{name}' does not exist in the historian", statusCode: 400);
 

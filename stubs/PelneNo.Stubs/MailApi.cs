@@ -5,21 +5,8 @@ using System.Text.Json.Nodes;
 
 namespace PelneNo.Stubs;
 
-public class MailState
-{
-    public MailState(string dataFolder)
-    {
-        var arrays = StubApp.LoadArrays(dataFolder, "mail");
-        ApiKeys = arrays.GetValueOrDefault("apiKeys") ?? new JsonArray();
-        Mails = arrays.GetValueOrDefault("mails") ?? new JsonArray();
-    }
-
-    /// <summary>The accepted API keys, each with a key.</summary>
-    public JsonArray ApiKeys { get; }
-
-    /// <summary>The mails as they were sent.</summary>
-    public JsonArray Mails { get; }
-}
+/// <summary>The accepted API keys ("apiKeys", each with a key) and the mails as they were sent ("mails").</summary>
+public class MailState(string dataFolder) : StubState(dataFolder, "mail");
 
 public static class MailApiStub
 {
@@ -31,7 +18,7 @@ public static class MailApiStub
         {
             var header = request.Headers.Authorization.ToString();
             var key = header.StartsWith("Bearer ") ? header[7..] : "";
-            if (!state.ApiKeys.Any(k => PelneNoState.Text(k, "key") == key))
+            if (!state["apiKeys"].Any(k => PelneNoState.Text(k, "key") == key))
                 return Results.Json(new { errors = new[] { new { message = "The API key is not known" } } }, statusCode: 401);
 
             var recipients = (mail["personalizations"]?.AsArray() ?? [])
@@ -39,7 +26,7 @@ public static class MailApiStub
             var attachments = (mail["attachments"]?.AsArray() ?? []).Select(a => PelneNoState.Text(a, "filename"));
             Console.WriteLine($"mail from {PelneNoState.Text(mail["from"], "email")} to {string.Join(", ", recipients)}: " +
                               $"\"{mail["subject"]}\", attachments: {string.Join(", ", attachments)}");
-            lock (state) state.Mails.Add(mail);
+            lock (state) state["mails"].Add(mail);
             return Results.Accepted();
         });
     }

@@ -8,32 +8,12 @@ using Microsoft.AspNetCore.SignalR;
 
 namespace PelneNo.Stubs;
 
-public class PelneNoState
+public class PelneNoState(string dataFolder) : StubState(dataFolder, "pelneno")
 {
-    private readonly Dictionary<string, JsonArray> collections;
     private int nextId = 100000;
-
-    public PelneNoState(string dataFolder)
-    {
-        collections = StubApp.LoadArrays(dataFolder, "pelneno");
-    }
 
     /// <summary>Issued access tokens: token → expiry (UTC).</summary>
     public Dictionary<string, DateTime> Tokens { get; } = new();
-
-    /// <summary>A collection by name (jobs, dataSources, dataValues, dataLists, projects, users, tasks, logMessages, heartbeats, events ...).</summary>
-    public JsonArray this[string name]
-    {
-        get
-        {
-            lock (collections)
-            {
-                if (!collections.TryGetValue(name, out var array))
-                    collections[name] = array = new JsonArray();
-                return array;
-            }
-        }
-    }
 
     public int NextId() => Interlocked.Increment(ref nextId);
 

@@ -6,12 +6,10 @@ using System.Text.Json.Nodes;
 
 namespace PelneNo.Stubs;
 
-public class PiWebApiState(string dataFolder)
+public class PiWebApiState(string dataFolder) : StubState(dataFolder, "piwebapi")
 {
-    public Dictionary<string, JsonArray> Collections { get; } = StubApp.LoadArrays(dataFolder, "piwebapi");
-
     public IEnumerable<JsonNode> Items(string collection, string parentKey, string parentWebId) =>
-        (Collections.TryGetValue(collection, out var items) ? items : []).Where(i => PelneNoState.Text(i, parentKey) == parentWebId)!;
+        this[collection].Where(i => PelneNoState.Text(i, parentKey) == parentWebId)!;
 
     public JsonNode? Find(string collection, string webId) => Items(collection, "WebId", webId).FirstOrDefault();
 }
@@ -23,7 +21,7 @@ public static class PiWebApiStub
         var state = app.Services.GetRequiredService<PiWebApiState>();
 
         app.MapGet("/piwebapi/assetservers", () =>
-            List(state.Collections.GetValueOrDefault("assetServers") ?? [], s => $@"\\{PelneNoState.Text(s, "Name")}"));
+            List(state["assetServers"], s => $@"\\{PelneNoState.Text(s, "Name")}"));
 
         app.MapGet("/piwebapi/assetservers/{webId}/assetdatabases", (string webId) =>
             state.Find("assetServers", webId) == null ? Results.NotFound()

@@ -6,15 +6,7 @@ using System.Text.Json.Nodes;
 
 namespace PelneNo.Stubs;
 
-public class ProductionState
-{
-    public ProductionState(string dataFolder)
-    {
-        Reports = StubApp.LoadArrays(dataFolder, "production").GetValueOrDefault("reports") ?? new JsonArray();
-    }
-
-    public JsonArray Reports { get; }
-}
+public class ProductionState(string dataFolder) : StubState(dataFolder, "production");
 
 public static class ProductionApiStub
 {
@@ -44,7 +36,7 @@ public static class ProductionApiStub
     private static List<JsonNode> ReportsIn(ProductionState state, DateTime date, TimeSpan shiftStart, TimeSpan shiftEnd)
     {
         var (from, to) = (date.Date + shiftStart, date.Date + (shiftEnd == TimeSpan.Zero ? TimeSpan.FromDays(1) : shiftEnd));
-        return state.Reports.Where(r =>
+        return state["reports"].Where(r =>
         {
             var at = DateTime.Today.AddDays(PelneNoState.Number(r, "day") ?? 0) + TimeSpan.Parse(PelneNoState.Text(r, "time")!);
             return at >= from && at < to;

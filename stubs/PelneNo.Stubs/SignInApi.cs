@@ -6,17 +6,8 @@ using System.Text.Json.Nodes;
 
 namespace PelneNo.Stubs;
 
-public class SignInState
+public class SignInState(string dataFolder) : StubState(dataFolder, "signin")
 {
-    private readonly Dictionary<string, JsonArray> data;
-
-    public SignInState(string dataFolder)
-    {
-        data = StubApp.LoadArrays(dataFolder, "signin");
-    }
-
-    public IEnumerable<JsonNode> Clients => data.TryGetValue("clients", out var clients) ? clients! : [];
-
     /// <summary>Issued access tokens: token → expiry (UTC).</summary>
     public Dictionary<string, DateTime> Tokens { get; } = new();
 
@@ -38,7 +29,7 @@ public static class SignInStub
         app.MapPost("/tfp/{tenant}/{policy}/oauth2/v2.0/token", (HttpRequest request) =>
         {
             var form = request.Form;
-            var client = state.Clients.FirstOrDefault(c =>
+            var client = state["clients"].FirstOrDefault(c =>
                 PelneNoState.Text(c, "clientId") == form["client_id"] && PelneNoState.Text(c, "secret") == form["client_secret"]);
             if (form["grant_type"] != "client_credentials" || client == null)
                 return Results.Json(new { error = "invalid_client", error_description = "Unknown client or wrong secret" }, statusCode: 401);

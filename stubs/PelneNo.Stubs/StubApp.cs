@@ -59,3 +59,23 @@ public static class StubApp
         return arrays;
     }
 }
+
+/// <summary>A stand-in's state: the collections of its data files (stubs/data/{prefix}*.json), by name, kept in memory.</summary>
+public class StubState(string dataFolder, string prefix)
+{
+    private readonly Dictionary<string, JsonArray> collections = StubApp.LoadArrays(dataFolder, prefix);
+
+    /// <summary>A collection by name, empty when the data holds none.</summary>
+    public JsonArray this[string name]
+    {
+        get
+        {
+            lock (collections)
+            {
+                if (!collections.TryGetValue(name, out var array))
+                    collections[name] = array = new JsonArray();
+                return array;
+            }
+        }
+    }
+}

@@ -13,7 +13,7 @@ namespace PelneNo.Connector.Tests;
 
 public class AnalysisReportJobTests(StubFixture stub) : IClassFixture<StubFixture>
 {
-    private System.Text.Json.Nodes.JsonArray Mails => stub.App.Services.GetRequiredService<MailState>().Mails;
+    private System.Text.Json.Nodes.JsonArray Mails => stub.App.Services.GetRequiredService<MailState>()["mails"];
 
     [Fact]
     public async Task Job_StopsAtItsFirstQuery_WithTheErrorLogged_AndFinished()
