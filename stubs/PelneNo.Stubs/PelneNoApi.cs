@@ -8,9 +8,20 @@ using Microsoft.AspNetCore.SignalR;
 
 namespace PelneNo.Stubs;
 
-public class PelneNoState(string dataFolder) : StubState(dataFolder, "pelneno")
+public class PelneNoState : StubState
 {
     private int nextId = 100000;
+
+    public PelneNoState(string dataFolder) : base(dataFolder, "pelneno")
+    {
+        // A data value's date may be given as "monthsAgo": the first of the month that many months before this one.
+        var month = new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, 1, 0, 0, 0, DateTimeKind.Utc);
+        foreach (var value in this["dataValues"].Where(v => Get(v, "monthsAgo") != null))
+        {
+            Set(value!, "valueDate", month.AddMonths(-Number(value, "monthsAgo")!.Value).ToString("o"));
+            value!.AsObject().Remove("monthsAgo");
+        }
+    }
 
     /// <summary>Issued access tokens: token → expiry (UTC).</summary>
     public Dictionary<string, DateTime> Tokens { get; } = new();
