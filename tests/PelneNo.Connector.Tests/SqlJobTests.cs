@@ -36,7 +36,7 @@ public class SqlJobTests(StubFixture stub) : IClassFixture<StubFixture>
             table.Columns.Add(name, type);
         table.Rows.Add(new DateTime(2024, 3, 1), 71122, 12.5m, "M1", 7, "16777216", new string('x', 300));
         table.Rows.Add(new DateTime(2024, 7, 1), 160648, 3m, "Filler 2", 8, "16777220", "ok");
-        table.Rows.Add(new DateTime(2024, 7, 2), 120000, 4m, "Filler 9", DBNull.Value, "16777216", DBNull.Value);
+        table.Rows.Add(new DateTime(2024, 7, 2), 512, 4m, "Filler 9", DBNull.Value, "16777216", DBNull.Value);
         table.Rows.Add(new DateTime(2024, 7, 3), 120000, 5m, "M1", 7, "-2147483648", "no import status: skipped");
         table.Rows.Add(DBNull.Value, 120000, 6m, "M1", 7, "16777216", "no date: fails");
 
@@ -50,7 +50,7 @@ public class SqlJobTests(StubFixture stub) : IClassFixture<StubFixture>
 
         var created = (await api.Datalists.GetItemsForList(40)).Single(i => i.Name == "Filler 9");
         Assert.Equal(3, values.Count);
-        Assert.Equal([new DateTime(2024, 3, 1, 6, 11, 22), new DateTime(2024, 7, 1, 14, 6, 48), new DateTime(2024, 7, 2, 10, 0, 0)],
+        Assert.Equal([new DateTime(2024, 3, 1, 6, 11, 22), new DateTime(2024, 7, 1, 14, 6, 48), new DateTime(2024, 7, 1, 22, 5, 12)],
             values.Select(v => v.ValueDate));
         Assert.Equal([12.5, 3, 4], values.Select(v => v.Value));
         Assert.Equal(["401", "402", created.Id.ToString()], values.Select(v => v.Dimension));
@@ -65,7 +65,7 @@ public class SqlJobTests(StubFixture stub) : IClassFixture<StubFixture>
     [InlineData((1 << 24) | 4, 2, 8, "Flushed")]
     [InlineData(1 << 28, 28, 5, "Emptying")]
     [InlineData(int.MinValue, 31, null, null)]
-    [InlineData(1 << 21, 21, null, null)]
+    [InlineData(1 << 20, 20, null, null)]
     public void TappingPreprocessors_TakeTheFirstImportedStatusOfTheBits(int status, int lowestBit, int? number, string name)
     {
         var bits = BitStatusConverter.GetStatus(status);

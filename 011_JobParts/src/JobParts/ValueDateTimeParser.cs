@@ -15,7 +15,7 @@ namespace PelneNo.Jobs.SqlDataImporter.JobParts
             //1420
 
 
-            var timeToParse = time.ToString();
+            var timeToParse = time.ToString("D4");
             double hour = 0;
             double min = 0;
             double sec = 0;

@@ -29,8 +29,8 @@ namespace PelneNo.Jobs.SqlDataImporter
             var dt = new DataTable();
             using (SqlConnection conn = new SqlConnection(ConnectionString))
             {
-                conn.Open();
                 conn.RetryLogicProvider = provider;
+                conn.Open();
                 var adapter = new SqlDataAdapter(query, conn);
                 adapter.SelectCommand.CommandTimeout = 120;
                 adapter.Fill(dt);

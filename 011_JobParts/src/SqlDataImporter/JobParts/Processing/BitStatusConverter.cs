@@ -25,7 +25,7 @@ namespace PelneNo.Jobs.SqlDataImporter.JobParts.Processing.DaldevikBitmap
                 "Clean",
                 "Product Compatible",
                 "Full",
-                "Emptying",
+                "Empty",
                 "Prepared",
                 "Sterilized",
                 "With CIP",
