@@ -16,7 +16,7 @@ public class AnalysisReportJobTests(StubFixture stub) : IClassFixture<StubFixtur
     private System.Text.Json.Nodes.JsonArray Mails => stub.App.Services.GetRequiredService<MailState>()["mails"];
 
     [Fact]
-    public async Task Job_StopsAtItsFirstQuery_WithTheErrorLogged_AndFinished()
+    public async Task Job_StopsAtItsFirstQuery_WithTheErrorLogged_AndFailed()
     {
         Environment.SetEnvironmentVariable("Mail__Host", stub.Url);
         var mails = Mails.Count;
@@ -27,7 +27,7 @@ public class AnalysisReportJobTests(StubFixture stub) : IClassFixture<StubFixtur
         });
 
         var messages = stub.LogMessages(50);
-        Assert.Equal(["jobStarted: Job started", "error", "jobFinished: Job finished"], messages.Select(m => m.StartsWith("error: Error generating report") ? "error" : m));
+        Assert.Equal(["jobStarted: Job started", "error", "jobFailed: Job failed", "jobFinished: Job finished"], messages.Select(m => m.StartsWith("error: Error generating report") ? "error" : m));
         Assert.Contains("SQL Server", messages[1]);
         Assert.Equal(1, stub.Count("logMessages", m => PelneNoState.Text(m, "exception")!.Contains("StatusService.GetStatusForDate")));
         Assert.Equal(mails, Mails.Count);
@@ -35,7 +35,7 @@ public class AnalysisReportJobTests(StubFixture stub) : IClassFixture<StubFixtur
     }
 
     [Fact]
-    public async Task Report_WritesYieldAndSamplesAsXlsx_AndIsMailedWithTheKnownKeyOnly()
+    public async Task Report_WritesYieldAndSamplesAsXlsx_AndIsMailedWithTheKnownKeyOnly_AnUnknownKeyFails()
     {
         var data = new AnalysisReportData
         {
@@ -70,7 +70,8 @@ public class AnalysisReportJobTests(StubFixture stub) : IClassFixture<StubFixtur
 
         var mails = Mails;
         await new MailSender().SendReport(report, ["lab@quavibex.example", "lab@quavibex.example", "drift@quavibex.example"], "SG.pds-dev-key", stub.Url);
-        await new MailSender().SendReport(report, ["lab@quavibex.example"], "SG.other-key", stub.Url);
+        var refused = await Assert.ThrowsAsync<HttpRequestException>(() => new MailSender().SendReport(report, ["lab@quavibex.example"], "SG.other-key", stub.Url));
+        Assert.Contains("The API key is not known", refused.Message);
         var mail = Assert.Single(mails)!;
         Assert.Equal("PDS AUTO-MAIL - Dagens hovedanalyser - analyser.xlsx", mail["subject"]!.ToString());
         Assert.Equal(["lab@quavibex.example", "drift@quavibex.example"], mail["personalizations"]!.AsArray().Select(p => p!["to"]![0]!["email"]!.ToString()));

@@ -102,6 +102,7 @@ namespace PelneNo.Jobs.Quavibex.AnalysisReport
             {
                 var error = "Error generating report" + e.Message;
                 await _jobLogger.Error(error, e);
+                await _jobLogger.Failed();
             }
             await _jobLogger.Finished();
         }

@@ -22,6 +22,8 @@ public class MailSender
         var msg = MailHelper.CreateSingleEmailToMultipleRecipients(from, to, subject, plainTextContent, htmlContent);
         var file = Convert.ToBase64String(File.ReadAllBytes(report.FullFilePath));
         msg.AddAttachment(report.FileName, file);
-        await client.SendEmailAsync(msg);
+        var response = await client.SendEmailAsync(msg);
+        if (!response.IsSuccessStatusCode)
+            throw new HttpRequestException($"Mail not sent: {await response.Body.ReadAsStringAsync()}", null, response.StatusCode);
     }
 }
