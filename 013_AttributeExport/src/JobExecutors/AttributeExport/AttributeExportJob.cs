@@ -61,7 +61,7 @@ public class AttributeExportJob : IPelneNoJob
             
             var attributes = new List<PiAttribute>();
 
-            var httpClientHandler = new HttpClientHandler();
+            using var httpClientHandler = new HttpClientHandler();
 
             httpClientHandler.ServerCertificateCustomValidationCallback = (HttpRequestMessage sender, X509Certificate2 cert, X509Chain chain, SslPolicyErrors sslPolicyErrors) =>
             {
@@ -76,9 +76,9 @@ public class AttributeExportJob : IPelneNoJob
             }
 
 
-            var client = string.IsNullOrEmpty(JobDetails.Filter1)
+            using var client = string.IsNullOrEmpty(JobDetails.Filter1)
                 ? new HttpClient() : new HttpClient(httpClientHandler);
-            client.BaseAddress = new Uri(JobDetails.Source);
+            client.BaseAddress = string.IsNullOrEmpty(JobDetails.Source) ? null : new Uri(JobDetails.Source);
             client.DefaultRequestHeaders.Accept.Clear();
 
             client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
@@ -127,7 +127,9 @@ public class AttributeExportJob : IPelneNoJob
     {
         using (IDbConnection connection = new SqlConnection(ConnectionString))
         {
-            connection.Execute("DELETE FROM PiAttributeEksport");
+            connection.Open();
+            using var transaction = connection.BeginTransaction();
+            connection.Execute("DELETE FROM PiAttributeEksport", transaction: transaction);
             logger.LogDebug("Deleted all old attributes.");
             foreach (var attribute in attributes)
             {
@@ -142,8 +144,9 @@ public class AttributeExportJob : IPelneNoJob
                         Type = $"{attribute.Type}",
                         DefaultUnitsName = $"{attribute.DefaultUnitsName}",
                         DataReferencePlugIn = $"{attribute.DataReferencePlugIn}"
-                    });
+                    }, transaction);
             }
+            transaction.Commit();
 
             logger.LogDebug($"{attributes.Count} attributes written to database.");
         }
