@@ -8,7 +8,7 @@ using System.Net.Http.Headers;
 
 namespace PelneNo.Jobs.Galrevo.Direct
 {
-    public class DirectService : IDirectService
+    public class DirectService : IDirectService, IDisposable
     {
 
         HttpClient _httpClient;
@@ -42,6 +42,8 @@ namespace PelneNo.Jobs.Galrevo.Direct
                 BaseAddress = new Uri(config.ApiUrl)
             };
         }
+
+        public void Dispose() => _httpClient.Dispose();
 
         public async Task Connect()
         {

@@ -51,7 +51,8 @@ namespace PelneNo.Jobs.Galrevo.Direct
                 {
 
                     var jobConfig = ProducedJobPartConfig.GetValidatedConfig(jobPart);
-                    _directApi = new DirectService(directConfig, jobConfig, logger);
+                    using var directService = new DirectService(directConfig, jobConfig, logger);
+                    _directApi = directService;
                     await _directApi.Connect();
 
                     if (jobPart.JobPartType == "ProducedPrShiftJobPart")
