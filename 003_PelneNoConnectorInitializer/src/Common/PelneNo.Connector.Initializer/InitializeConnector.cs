@@ -97,7 +97,7 @@ public class InitializeConnector
 
         service.SystemHubConnection.On<Job>("ExecuteJob", async (jobFromServer) =>
         {
-            if (jobFromServer.ConnectorId.ToString().ToLower() == connectorId.ToLower())
+            if (schedule != null && jobFromServer.ConnectorId.ToString().ToLower() == connectorId.ToLower())
             {
                 await ExeceuteJobOnce(jobFromServer);
             }
@@ -110,7 +110,8 @@ public class InitializeConnector
         {
             logger.LogInformation("Starting ConnectorScheduler");
             logger.LogDebug("Retrieving Scheduler");
-            schedule = await new ScheduleRetriever(loggerFactory).GetScheduler();
+            schedule = await new ScheduleRetriever(loggerFactory).GetScheduler()
+                ?? throw new ApplicationException("No scheduler assembly found");
             logger.LogDebug($"GOT scheduler, now set log");
             schedule.SetLogger(loggerFactory);
             logger.LogDebug($"log set, now try get job count");
