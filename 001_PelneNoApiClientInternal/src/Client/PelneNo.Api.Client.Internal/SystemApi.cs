@@ -24,7 +24,7 @@ namespace PelneNo.Api.Client.Internal.V0
             {
                 return JsonConvert.DeserializeObject<List<CreateCustomer>>(await result.Content.ReadAsStringAsync());
             }
-            throw new System.ApplicationException($"{result.StatusCode} - {result.Content}");
+            throw new System.ApplicationException($"{result.StatusCode} - {await result.Content.ReadAsStringAsync()}");
         }
 
         public async Task<List<CreateCustomer>> GetPayingCustomers()
@@ -35,7 +35,7 @@ namespace PelneNo.Api.Client.Internal.V0
             {
                 return JsonConvert.DeserializeObject<List<CreateCustomer>>(await result.Content.ReadAsStringAsync());
             }
-            throw new System.ApplicationException($"{result.StatusCode} - {result.Content}");
+            throw new System.ApplicationException($"{result.StatusCode} - {await result.Content.ReadAsStringAsync()}");
         }
 
         public async Task<List<UserAndNotifications>> GetUsersFromCustomer(int customerId)
@@ -46,7 +46,7 @@ namespace PelneNo.Api.Client.Internal.V0
             {
                 return JsonConvert.DeserializeObject<List<UserAndNotifications>>(await result.Content.ReadAsStringAsync());
             }
-            throw new System.ApplicationException($"{result.StatusCode} - {result.Content}");
+            throw new System.ApplicationException($"{result.StatusCode} - {await result.Content.ReadAsStringAsync()}");
         }
 
         public async Task<PelneNo.Model.Persons.Person> GetProjectContactPerson(int projectId)
@@ -57,7 +57,7 @@ namespace PelneNo.Api.Client.Internal.V0
             {
                 return JsonConvert.DeserializeObject<PelneNo.Model.Persons.Person>(await result.Content.ReadAsStringAsync());
             }
-            throw new System.ApplicationException($"{result.StatusCode} - {result.Content}");
+            throw new System.ApplicationException($"{result.StatusCode} - {await result.Content.ReadAsStringAsync()}");
         }
         public async Task<List<PelneNo.Model.Order.CustomerProductOrder>> GetCustomerProductOrders(int customerId)
         {
@@ -67,7 +67,7 @@ namespace PelneNo.Api.Client.Internal.V0
             {
                 return JsonConvert.DeserializeObject<List<PelneNo.Model.Order.CustomerProductOrder>>(await result.Content.ReadAsStringAsync());
             }
-            throw new System.ApplicationException($"{result.StatusCode} - {result.Content}");
+            throw new System.ApplicationException($"{result.StatusCode} - {await result.Content.ReadAsStringAsync()}");
         }
     }
 }

@@ -33,7 +33,7 @@ namespace PelneNo.Api.Client.Internal
 
         public async Task<User?> UpdateByUserName(string userName, User user)
         {
-            var response = await Client.PutAsync(BasePath + "/UpdateByUserName?userName=" + userName, user.AsJson());
+            var response = await Client.PutAsync(BasePath + "/UpdateByUserName?userName=" + Uri.EscapeDataString(userName), user.AsJson());
 
             if (response.IsSuccessStatusCode)
                 return await SerializePayload<User>(response);
