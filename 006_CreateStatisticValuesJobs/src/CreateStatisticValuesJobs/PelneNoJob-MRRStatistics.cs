@@ -155,13 +155,17 @@ namespace PelneNo.Jobs.ValdeTo
                 var yesterday = new TimePeriod { From = lastMonthLastDay, To = now };
 
                 // Check if we already got data from this period, if it is delete it
-                var existingValues = await PublicApiV1.DataValues.GetValues(dataSourceId, yesterday.From, yesterday.To, null, 1, 10000);
-
-                if (existingValues.Values.Any())
+                DataValueList existingValues;
+                do
                 {
-                    await _jobLogger.Information($"Deleting values({existingValues.Values.Count}) for datasource:{dataSourceId}");
-                    await PublicApiV1.DataValues.DeleteValues(dataSourceId, existingValues.Values.Select(v => v.Id).ToList());
-                }
+                    existingValues = await PublicApiV1.DataValues.GetValues(dataSourceId, yesterday.From, yesterday.To, null, 1, 10000);
+
+                    if (existingValues.Values.Any())
+                    {
+                        await _jobLogger.Information($"Deleting values({existingValues.Values.Count}) for datasource:{dataSourceId}");
+                        await PublicApiV1.DataValues.DeleteValues(dataSourceId, existingValues.Values.Select(v => v.Id).ToList());
+                    }
+                } while (existingValues.Values.Count == 10000); // the deleted page's place is taken by the next one
 
                 // Get all MRR values from the source datasource
                 int sourceDataSourceId = 27;
@@ -169,6 +173,8 @@ namespace PelneNo.Jobs.ValdeTo
 
                 logger.LogInformation("Retriveing values for datasource:"+sourceDataSourceId);
                 var valuesLastPeriod = await PublicApiV1.DataValues.GetValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, 1, 10000);
+                for (var page = 2; valuesLastPeriod.Values.Count == (page - 1) * 10000; page++)
+                    valuesLastPeriod.Values.AddRange((await PublicApiV1.DataValues.GetValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, page, 10000)).Values);
 
                 for (var currentmonth = 0; currentmonth < monthsBackInTime; currentmonth++)
                 {
@@ -176,6 +182,8 @@ namespace PelneNo.Jobs.ValdeTo
                     timePeriodToUpdate.To = timePeriodToUpdate.To.AddMonths(1);
 
                     var valuesThisPeriod = await PublicApiV1.DataValues.GetValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, 1, 10000);
+                    for (var page = 2; valuesThisPeriod.Values.Count == (page - 1) * 10000; page++)
+                        valuesThisPeriod.Values.AddRange((await PublicApiV1.DataValues.GetValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, page, 10000)).Values);
 
                     var valuesLastPeriodChurn = valuesLastPeriod.Values.Where(n => !valuesThisPeriod.Values.Select(n1=>n1.ProjectId).Contains(n.ProjectId)).ToList();
                     var valuesLastPeriodNew = valuesThisPeriod.Values.Where(n => !valuesLastPeriod.Values.Select(n1 => n1.ProjectId).Contains(n.ProjectId)).ToList();
