@@ -334,12 +334,15 @@ public static class PelneNoApiStub
         return state.Add("dataValues", value);
     }
 
-    private static IEnumerable<JsonNode> ValuesIn(PelneNoState state, int dataSourceId, DateTime from, DateTime to) =>
-        state["dataValues"].Where(v => PelneNoState.Number(v, "dataSourceId") == dataSourceId).Where(v =>
-        {
-            var date = PelneNoState.Date(PelneNoState.Text(v, "valueDate")!);
-            return date >= from && date < to;
-        }).ToList()!;
+    private static IEnumerable<JsonNode> ValuesIn(PelneNoState state, int dataSourceId, DateTime from, DateTime to)
+    {
+        lock (state) // jobs running at once write values while others read them
+            return state["dataValues"].Where(v => PelneNoState.Number(v, "dataSourceId") == dataSourceId).Where(v =>
+            {
+                var date = PelneNoState.Date(PelneNoState.Text(v, "valueDate")!);
+                return date >= from && date < to;
+            }).ToList()!;
+    }
 
     /// <summary>An OData-like filter: conditions "Field eq 'value'" joined by "and".</summary>
     private static Func<JsonNode, bool> Filter(string? filter)
