@@ -1,11 +1,17 @@
 using PelneNo.Model.A3;
 using PelneNo.Model.Assets;
 using PelneNo.Model.Comments;
+using PelneNo.Model.Customers.Invoicing;
+using PelneNo.Model.Data;
 using PelneNo.Model.ExcelParsing;
+using PelneNo.Model.Hours;
+using PelneNo.Model.Images;
 using PelneNo.Model.KPI;
 using PelneNo.Model.Notifications;
+using PelneNo.Model.PdfAndImage.A3s;
 using PelneNo.Model.Strategy;
 using PelneNo.Model.SystemEvents;
+using PelneNo.Model.Users;
 using Xunit;
 using DeviationStatusChange = PelneNo.Model.SystemEvents.DeviationStatus;
 
@@ -74,6 +80,21 @@ public class RuleTests
 
         Assert.Equal(status, a3.Status);
         Assert.Equal(stamps, Stamps(a3.StatusPlannedDate, a3.StatusDoDate, a3.StatusCheckDate, a3.StatusActDate, a3.StatusCompletionDate));
+    }
+
+    // An action plan widget whose step is gone still gets its place, with no tasks.
+    [Fact]
+    public void A3ModelKeepsAnActionPlanWithoutItsStep()
+    {
+        var version = new A3VersionModel
+        {
+            A3 = new A3.A3 { Title = "Scrap" }, Steps = new List<A3Step>(),
+            Layout = new List<A3StepWidget> { new() { Component = "a3step-action-plan", A3StepId = 99, SizeX = 24, SizeY = 13 } }
+        };
+
+        var model = new A3Model(version, "en");
+
+        Assert.Empty(Assert.IsType<A3ActionListStep>(model.Steps[1]).Tasks);
     }
 
     // Query options silently refuse values that could carry SQL.
@@ -173,6 +194,23 @@ public class RuleTests
         Assert.Equal("Plant0 Hall1ao Line2 Office0", string.Join(" ", list.Select(a =>
             $"{a.Name}{a.Level}{(a.HasAccess ? "a" : "")}{(a.IsOwner ? "o" : "")}")));
         Assert.Equal(new[] { 1, 2, 3, 4 }, AssetTreeSorter.SortChildrenAfterParent(assets).Select(a => a.Id));
+        assets.Reverse();
+        Assert.Equal(new[] { 4, 1, 2, 3 }, AssetTreeSorter.SortChildrenAfterParent(assets).Select(a => a.Id));
+    }
+
+    // A year-to-date average counts only the months that have a value; none gives no value.
+    [Fact]
+    public void StrategyKpiYearToDateAverageSkipsEmptyMonths()
+    {
+        var kpi = new KPI.KPI
+        {
+            Formula = "average",
+            KPIMonthlyValues = new List<KPIMonthlyValue> { new() { Year = 2024, Month = 1, Actual = 4 }, new() { Year = 2024, Month = 2, Actual = 8 }, new() { Year = 2024, Month = 3 } }
+        };
+
+        var card = new StrategyGoalKPILastValueAndSumYear(kpi, 2024, 3);
+
+        Assert.Equal(((double?)6, (double?)null), (card.YTDActualValue, card.YTDPlannedValue));
     }
 
     [Fact]
@@ -207,6 +245,30 @@ public class RuleTests
         Assert.Equal(2, reply.Id);
         Assert.Equal("", Assert.Single(reply.Replies).Comment);
         Assert.Empty(model.Comments[1].Replies);
+    }
+
+    // An hour value without a number is no hours, both as a registration and as an invoice record.
+    [Fact]
+    public void HoursWithoutValueAreNoHours()
+    {
+        var value = new DataValue { Value = null, Description = "travel", ProjectId = 5 };
+
+        var hours = new HourRegistration(value, new List<DataListItem>(), new List<UserInfo>());
+        var record = new InvoiceHoursRecord(value, new List<User>(), new List<Project>(), new DataList { Items = new List<DataListItem>() });
+
+        Assert.Equal((0.0, "travel", 0.0), (hours.Hours, hours.Description, record.Value));
+    }
+
+    // The file name is the path's second segment, the file info id its first 36 characters; no such path gives none.
+    [Theory]
+    [InlineData("<img src=\"https://files.example.net/images/0f8fad5b-d9cb-469f-a165-70867728950e.png?sv=1\">", "0f8fad5b-d9cb-469f-a165-70867728950e.png")]
+    [InlineData("<img alt=\"logo\">", null)]
+    [InlineData("<img src=\"https://files.example.net/logo.png\">", null)]
+    public void ImageUrlFileName(string html, string? fileName)
+    {
+        var url = BlobStorageImageUrl.GetImageUrl(html);
+
+        Assert.Equal((fileName, fileName?.Substring(0, 36)), (url.FileName, url.FileInfoId));
     }
 
     [Fact]

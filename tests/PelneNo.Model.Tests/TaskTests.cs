@@ -1,4 +1,5 @@
 using System.Globalization;
+using PelneNo.Model.Auditing;
 using PelneNo.Model.Tasks;
 using PelneNo.Model.Users;
 using Xunit;
@@ -65,11 +66,11 @@ public class TaskTests
         Assert.Equal(actionItem ? "u2" : "u3", clone.ResponsibleUserId);
     }
 
-    // Each repeater steps the board date (and the earlier start time) by its own rule.
+    // Each repeater steps the board date (and the earlier start time) by its own rule, up to the due date's day.
     [Theory]
     [InlineData("weekly", "2024-02-07", "2024-02-14", "2024-02-05")]
     [InlineData("EveryOtherWeek", "2024-02-14", "2024-02-28", "2024-02-12")]
-    [InlineData("monthly", "2024-02-29", "2024-03-29", "2024-02-29")]
+    [InlineData("monthly", "2024-02-29", "2024-03-31", "2024-02-29")]
     [InlineData("DAYOFMONTH", "2024-02-29", "2024-03-31", "2024-02-29")]
     [InlineData("yearly", "2025-01-31", "2026-01-31", "2025-01-29")]
     public void RepeatersStepTheBoardDate(string type, string first, string second, string firstStart)
@@ -83,6 +84,18 @@ public class TaskTests
         Assert.Equal(Date(second), tasks[1].BoardDate.Value.Date);
         Assert.Equal(Date(firstStart), tasks[0].StartTime.Value.Date);
         Assert.All(tasks, t => Assert.Equal((7, "u1", t.BoardDate), (t.RepeatParentId.Value, t.CreatedByUserId, t.EndTime)));
+        option.DueDate = Date(second).AddDays(1);
+        Assert.Equal(2, new TaskRepeater().Repeat(Me, Task(), new List<BoardCategory>(), option).Count);
+    }
+
+    [Fact]
+    public void CreatedByTakesAFullUser()
+    {
+        var task = Task();
+
+        task.SetCreatedBy(new User { UserId = "u5", FullName = "Per Hansen" });
+
+        Assert.Equal(("u5", "Per Hansen"), (task.CreatedByUserId, task.CreatedByUser));
     }
 
     [Fact]

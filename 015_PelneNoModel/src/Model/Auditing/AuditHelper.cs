@@ -22,8 +22,8 @@ namespace PelneNo.Model.Auditing
 
 		public static void SetCreatedBy(this ICreatedBy entity, User user)
 		{
-			entity.CreatedByUserId = null;
-			entity.CreatedByUser = null;
+			entity.CreatedByUserId = user?.UserId;
+			entity.CreatedByUser = user?.FullName;
 			entity.CreatedDate = DateTime.UtcNow;
 		}
 

@@ -64,11 +64,11 @@ namespace PelneNo.Model.Strategy
                 {
                     if (YTDPlannedValue != null)
                     {
-                        YTDPlannedValue = (double)YTDPlannedValue / kpiYtdValues.Count();
+                        YTDPlannedValue = kpiYtdValues.Average(v => v.Plan);
                     }
                     if (YTDActualValue != null)
                     {
-                        YTDActualValue = (double)YTDActualValue / kpiYtdValues.Count();
+                        YTDActualValue = kpiYtdValues.Average(v => v.Actual);
                     }
                 }
             }

@@ -14,7 +14,7 @@ namespace PelneNo.Model.SystemEvents
         public override ActivityLogItem GetActivity()
         {
             var activity = base.GetActivity();
-            activity.Action = "StrategyGoal";
+            activity.Action = "StrategyGoalCreated";
 
             activity.Title = $"created new Strategy goal";
             activity.Description = PayLoad.Name;

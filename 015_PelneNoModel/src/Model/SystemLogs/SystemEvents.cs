@@ -122,7 +122,7 @@ namespace PelneNo.Model.SystemEvents
       var result = base.GetActivity();
       result.Activity = "A3";
       result.Title = "Deleted link from A3";
-      result.ActivityId = PayLoad.Id;
+      result.ActivityId = PayLoad.A3Id.GetValueOrDefault();
       result.ParentId = PayLoad.A3Id;
 
       return result;
@@ -372,7 +372,8 @@ namespace PelneNo.Model.SystemEvents
     {
       var result = base.GetActivity();
       result.Title = "removed A3 from table";
-      result.ActivityId = PayLoad.BoardId;
+      result.ActivityId = PayLoad.Id;
+      result.ParentId = PayLoad.BoardId;
       return result;
     }
   }

@@ -18,7 +18,7 @@ namespace PelneNo.Model.Tasks
       {
         currentStartEndTime = (DateTime)task.StartTime;
       }
-      while (currentTime <= repeatOption.DueDate)
+      while (currentTime.AddDays(7).Date <= repeatOption.DueDate)
       {
         currentTime = currentTime.AddDays(7);
         currentStartEndTime = currentStartEndTime.AddDays(7);

@@ -17,11 +17,9 @@ namespace PelneNo.Model.Tasks
       {
         currentStartEndTime = (DateTime)task.StartTime;
       }
-      while (currentTime <= repeatOption.DueDate)
+      for (int years = 1; currentTime.AddYears(years).Date <= repeatOption.DueDate; years++)
       {
-        currentTime = currentTime.AddYears(1);
-        currentStartEndTime = currentStartEndTime.AddYears(1);
-        var newTask = CreateStartEndTimeTask(userinfo, task, currentTime, currentStartEndTime);
+        var newTask = CreateStartEndTimeTask(userinfo, task, currentTime.AddYears(years), currentStartEndTime.AddYears(years));
         newTask.SetCreatedBy(userinfo);
         result.Add(newTask);
       }

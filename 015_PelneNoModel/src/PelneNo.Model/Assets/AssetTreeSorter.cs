@@ -16,6 +16,7 @@ namespace PelneNo.Model.Assets
             // Loop and place each child after its parent in order to preserve the organisation order
             List<T> sortedList = new List<T>();
             List<int> alreadyAdded = new List<int>();
+            process(assets.Where(a => !assets.Any(p => p.Id == a.ParentId)).ToList(), sortedList, assets, alreadyAdded);
             process(assets, sortedList, assets, alreadyAdded);
             return sortedList;
         }

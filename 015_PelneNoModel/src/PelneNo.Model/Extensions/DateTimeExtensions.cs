@@ -14,7 +14,7 @@ namespace PelneNo.Model.Extensions
 
         public static DateTime ConvertToUtc(this DateTime date, string timeZone)
         {
-            var timeSpan = date.GetUtcOffset(timeZone);
+            var timeSpan = DateTimeZoneProviders.Tzdb[timeZone].AtLeniently(LocalDateTime.FromDateTime(date)).Offset.ToTimeSpan();
             long ticks = timeSpan.Ticks * -1;
 
             return DateTime.SpecifyKind(date.AddTicks(ticks), DateTimeKind.Utc);

@@ -29,7 +29,7 @@ namespace PelneNo.Model.Extensions
         {
             if (string.IsNullOrWhiteSpace(s))
                 return s;
-            s = s.TrimStart('0');
+            s = s.TrimStart(character.ToCharArray());
             s = s.Length > 0 ? s : "0";
 
             return s;

@@ -9,7 +9,7 @@ namespace PelneNo.Model.Extensions
             if (timeZoneOffset == 0)
                 return utcDate;
 
-            return (timeZoneOffset > 0) ? utcDate.AddHours(-timeZoneOffset) : utcDate.AddHours(timeZoneOffset);
+            return utcDate.AddHours(-timeZoneOffset);
         }
 
         public static DateTime? AdjustUTCDateWithOffsetInMinutes(this DateTime? date, int? offsetInMinutes)

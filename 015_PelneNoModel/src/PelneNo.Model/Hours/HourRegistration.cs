@@ -12,7 +12,7 @@ namespace PelneNo.Model.Hours
 
         public HourRegistration(DataValue value, List<DataListItem> activityCodes, List<UserInfo> users)
         {
-            Hours = value.Value.Value;
+            Hours = value.Value.GetValueOrDefault();
             ValueDate = value.ValueDate;
             Description = value.Description;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace PelneNo.Model.Images
@@ -28,8 +29,9 @@ namespace PelneNo.Model.Images
 
             blobStorageImageUrl.SourceString = Regex.Match(imageSource, "<img.+?src=[\"'](.+?)[\"'].*?>", RegexOptions.IgnoreCase).Groups[1].Value;
             blobStorageImageUrl.UrlPart = blobStorageImageUrl.SourceString.Split('?')[0];
-            blobStorageImageUrl.Uri = new Uri(blobStorageImageUrl.UrlPart);
-            blobStorageImageUrl.FileName = blobStorageImageUrl.Uri.LocalPath.Split('/')[2];
+            Uri.TryCreate(blobStorageImageUrl.UrlPart, UriKind.Absolute, out Uri uri);
+            blobStorageImageUrl.Uri = uri;
+            blobStorageImageUrl.FileName = uri?.LocalPath.Split('/').ElementAtOrDefault(2);
 
             if (!string.IsNullOrWhiteSpace(blobStorageImageUrl.FileName) && blobStorageImageUrl.FileName.Length >= 36)
             {

@@ -40,7 +40,7 @@ namespace PelneNo.Model.Monitoring
             if (datetime.HasValue)
             {
 
-                NextTime = new DateTime(datetime.Value.Ticks, DateTimeKind.Utc);
+                NextTime = datetime.Value.UtcDateTime;
             }
         }
 

@@ -20,7 +20,7 @@ namespace PelneNo.Model.Customers.Invoicing
         {
             Id = value.Id;
             ValueDate = value.ValueDate;
-            Value = value.Value.Value;
+            Value = value.Value.GetValueOrDefault();
             Description = value.Description;
 
             ProjectId = value.ProjectId.Value;

@@ -80,7 +80,7 @@ namespace PelneNo.Model.Authorization
             }
             public static class MinimumWrite
             {
-                public const string Name = "Incidents_Minimum_Write";
+                public const string Name = "Tasks_Minimum_Write";
                 public static readonly string[] Scopes = { PelneNoScopes.TasksReadWrite, PelneNoScopes.PublicApiWriteAll };
             }
         }

@@ -57,7 +57,7 @@ namespace PelneNo.Model.PdfAndImage.A3s
                         Steps.Add(new CostStep(result.A3, layoutStep, step, pos, languageCode));
                         break;
                     case "a3step-action-plan":
-                        Steps.Add(new A3ActionListStep(step.Tasks.Where(t => !t.IsDeleted).ToList(), layoutStep, step, pos, result.TimezoneOffset, languageCode));
+                        Steps.Add(new A3ActionListStep(step?.Tasks.Where(t => !t.IsDeleted).ToList() ?? new List<BoardTask>(), layoutStep, step, pos, result.TimezoneOffset, languageCode));
                         break;
                     default:
                         Steps.Add(new A3StepContent(layoutStep, step, pos));

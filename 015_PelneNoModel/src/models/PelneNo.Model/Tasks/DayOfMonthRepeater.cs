@@ -42,6 +42,8 @@ namespace PelneNo.Model.Tasks
                     boardDate = boardDate.AddMonths(1).AddDays(dayOfDueDate - boardDate.Day);
                 }
 
+                if (boardDate.Date > repeatOption.DueDate)
+                    break;
 
                 BoardTask clone = CreateTask(userInfo, task, boardDate);
                 Audit.SetCreatedBy(clone, userInfo);

@@ -20,7 +20,7 @@ namespace PelneNo.Model.Tasks
             if (task.StartTime.HasValue && task.StartTime.Value < boardDate)
                 startDate = task.StartTime.Value;
 
-            while (boardDate <= repeatOption.DueDate)
+            while (boardDate.AddDays(14).Date <= repeatOption.DueDate)
             {
 
                 boardDate = boardDate.AddDays(14);

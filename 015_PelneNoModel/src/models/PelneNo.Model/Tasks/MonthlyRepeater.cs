@@ -17,11 +17,9 @@ namespace PelneNo.Model.Tasks
             if (task.StartTime.HasValue && task.StartTime.Value < boardDate)
                 startDate = task.StartTime.Value;
 
-            while (boardDate <= repeatOption.DueDate)
+            for (int months = 1; boardDate.AddMonths(months).Date <= repeatOption.DueDate; months++)
             {
-                boardDate = boardDate.AddMonths(1);
-                startDate = startDate.AddMonths(1);
-                BoardTask clone = CreateStartEndTimeTask(userinfo, task, boardDate, startDate);
+                BoardTask clone = CreateStartEndTimeTask(userinfo, task, boardDate.AddMonths(months), startDate.AddMonths(months));
                 Audit.SetCreatedBy(clone, userinfo);
                 result.Add(clone);
             }

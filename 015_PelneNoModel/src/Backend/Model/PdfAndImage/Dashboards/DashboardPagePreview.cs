@@ -41,6 +41,7 @@ namespace PelneNo.Model.PdfAndImage.Dashboards
         public WidgetPreview(DashboardWidget widget, LayoutOptions layoutOptions, WidgetSettings settings)
         {
             Component = widget.Component;
+            Settings = settings;
             if (settings != null)
             {
                 Content = settings.Content;

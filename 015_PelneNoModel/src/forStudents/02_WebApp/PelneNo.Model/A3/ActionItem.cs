@@ -20,7 +20,7 @@ namespace PelneNo.Model.A3
             BoardId = task.BoardId;
             ResponsibleUserId = task.ResponsibleUserId;
             ResponsibleDisplayName = task.ResponsibleDisplayName;
-            ResponsibleUserId = task.ResponsibleUserId;
+            ResponsibleUser = task.ResponsibleUser;
             CommentCount = task.CommentCount;
             AttachmentCount = task.AttachmentCount;
             LastModified = task.LastModified;
