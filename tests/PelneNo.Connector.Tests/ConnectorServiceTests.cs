@@ -1,10 +1,14 @@
 using System.Net;
 using Microsoft.AspNetCore.SignalR;
+using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Options;
 using PelneNo.Api.Client;
 using PelneNo.Api.Client.Internal;
 using PelneNo.Api.Model.Clients;
+using PelneNo.Connector.Common;
+using PelneNo.Connector.Common.DataService;
 using Program = PelneNo.Connector.WindowsService.Worker.Program;
 using PelneNo.Model.Jobs;
 using PelneNo.Stubs;
@@ -68,6 +72,22 @@ public class ConnectorServiceTests(StubFixture stub) : IClassFixture<StubFixture
         using var host = Program.CreateHostBuilder([.. Settings, "--PelneNo:ApiSecret=wrong"]).Build();
         var refused = await Assert.ThrowsAnyAsync<Exception>(() => host.StartAsync());
         Assert.Contains("401 Unauthorized", refused.Message);
+    }
+
+    [Fact]
+    public async Task Hub_ConnectsAgainAfterItsTokenExpired()
+    {
+        stub.State["clients"].Add(StubFixture.Node(new { clientId = "hub-short-lived", secret = "s", expiresIn = 1 }));
+        var service = new PelneNoService(stub.LoggerFactory, Options.Create(new PelneNoConfig
+        {
+            ConnectorId = StubFixture.ConnectorId, ApiClientId = "hub-short-lived", ApiSecret = "s", DebugMode = true,
+        }));
+        await using var hub = service.SystemHubConnection;
+        await Task.Delay(1500);
+
+        await hub.StopAsync();
+        await hub.StartAsync();
+        Assert.Equal(HubConnectionState.Connected, hub.State);
     }
 
     [Fact]

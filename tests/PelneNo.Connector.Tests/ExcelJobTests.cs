@@ -64,16 +64,20 @@ public class ExcelJobTests(StubFixture stub) : IClassFixture<StubFixture>
     {
         var path = WriteSheet(["Date", "Value", "Id"], [Noon.ToOADate(), 12.5, 7], [Noon.ToOADate(), "much", 1], ["today", 1, 1]);
         using var reader = new ExcelReader<DataValue>(path, timeZone);
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE"); // decimal comma; the file's numbers keep their dot
         var rows = reader.ReadRowsFromSheet(
         [
             new ColumnDataSourceMapping { TargetColumn = "ValueDate", ColumnSourceName = "A" },
             new ColumnDataSourceMapping { TargetColumn = "Value", ColumnSourceName = "B" },
             new ColumnDataSourceMapping { TargetColumn = "Id", ColumnSourceName = "C" },
+            new ColumnDataSourceMapping { TargetColumn = "ProjectId", ColumnSourceName = "C" },
             new ColumnDataSourceMapping { TargetColumn = "Dimension", FixedValue = "Excel" },
         ], 0, 1).ToList();
+        CultureInfo.CurrentCulture = culture;
 
         var item = rows[0].Item;
-        Assert.Equal((ExcelReadRowStatus.Success, Noon.Date.AddHours(utcHour), 12.5, 7, "Excel"), (rows[0].Status, item.ValueDate, item.Value, item.Id, item.Dimension));
+        Assert.Equal((ExcelReadRowStatus.Success, Noon.Date.AddHours(utcHour), 12.5, 7, 7, "Excel"), (rows[0].Status, item.ValueDate, item.Value, item.Id, item.ProjectId, item.Dimension));
         Assert.Equal([(ExcelReadRowStatus.Error, 3, "Value"), (ExcelReadRowStatus.Error, 4, "ValueDate")], rows.Skip(1).Select(r => (r.Status, r.RowIndex, r.Column)));
         Assert.Equal("Error parsing value 'much' from cell 'B3' to type: Double", rows[1].ErrorMsg);
     }

@@ -28,6 +28,19 @@ public class SettingsReaderTests
 
         var cmd = new ConfigurationBuilder().GetConfigCmd(["--Cordel:NumberOfDaysBackSync=3"]);
         Assert.Equal(("3", "connector-dev"), (cmd["Cordel:NumberOfDaysBackSync"], cmd["PelneNo:ApiClientId"]));
+
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(folder, "appsettings.json"), "{}");
+        File.WriteAllText(Path.Combine(folder, "appsettings.Production.json"), """{"Cordel":{"NumberOfDaysBackSync":14}}""");
+        Environment.SetEnvironmentVariable("ConfigPrefix_Cordel__NumberOfDaysBackSync", "5");
+        try
+        {
+            Assert.Equal("5", new ConfigurationBuilder().SetBasePath(folder).GetConfigCmd([])["Cordel:NumberOfDaysBackSync"]);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("ConfigPrefix_Cordel__NumberOfDaysBackSync", null);
+        }
     }
 
     [Theory]

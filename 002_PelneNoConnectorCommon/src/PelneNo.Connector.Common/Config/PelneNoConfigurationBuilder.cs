@@ -14,9 +14,9 @@ public static class PelneNoConfigurationBuilder
     public static IConfigurationRoot GetConfig()
     {
         var builder = new ConfigurationBuilder()
-                        .AddJsonFile("appsettings.json", false, true)
-                        .AddJsonFile("appsettings.Development.json", true, true)
-                        .AddJsonFile("appsettings.Production.json", true, true)
+                        .AddJsonFile("appsettings.json", false, false)
+                        .AddJsonFile("appsettings.Development.json", true, false)
+                        .AddJsonFile("appsettings.Production.json", true, false)
                         .AddEnvironmentVariables();
         return builder.Build();
     }
@@ -25,9 +25,9 @@ public static class PelneNoConfigurationBuilder
     {
         builder
             .AddJsonFile("appsettings.json", false, true)
-            .AddEnvironmentVariables("ConfigPrefix_")
             .AddJsonFile("appsettings.Development.json", true, true)
             .AddJsonFile("appsettings.Production.json", true, true)
+            .AddEnvironmentVariables("ConfigPrefix_")
             .AddCommandLine(args);
         return builder.Build();
     }

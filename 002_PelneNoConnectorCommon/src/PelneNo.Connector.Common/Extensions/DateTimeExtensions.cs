@@ -17,7 +17,8 @@ public static class DateTimeExtensions
 
     public static DateTime ConvertToUtc(this DateTime date, string timeZone)
     {
-        var offSet = GetUtcOffset(date, timeZone);
+        // The offset at the instant this local time stands for: the local time less its offset read as UTC.
+        var offSet = GetUtcOffset(date.AddTicks(-GetUtcOffset(date, timeZone).Ticks), timeZone);
         var offSetTicks = offSet.Ticks * -1;
         return DateTime.SpecifyKind(date.AddTicks(offSetTicks), DateTimeKind.Utc);
     }

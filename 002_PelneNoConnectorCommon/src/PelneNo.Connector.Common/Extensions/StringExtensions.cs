@@ -18,7 +18,7 @@ public static class StringExtensions
 
     public static string FirstLetterToUpper(this string s)
     {
-        if (s.Length > 1)
+        if (s.Length > 0)
         {
             var firstLetter = s.Substring(0, 1);
             var rest = s.Substring(1, s.Length - 1);

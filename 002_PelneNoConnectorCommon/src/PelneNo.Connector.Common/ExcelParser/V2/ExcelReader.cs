@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -33,14 +34,14 @@ public class ExcelReader<T> : IDisposable
     public ExcelReader(Stream excelFileStream, string timeZoneStr)
     {
         _doc = SpreadsheetDocument.Open(excelFileStream, false);
-        ValidateExcelDocAndTimeZone(timeZoneStr);
+        try { ValidateExcelDocAndTimeZone(timeZoneStr); } catch { _doc.Dispose(); throw; }
     }
 
 
     public ExcelReader(string excelFilePath, string timeZoneStr)
     {
         _doc = SpreadsheetDocument.Open(excelFilePath, false);
-        ValidateExcelDocAndTimeZone(timeZoneStr);
+        try { ValidateExcelDocAndTimeZone(timeZoneStr); } catch { _doc.Dispose(); throw; }
     }
 
     private void ValidateExcelDocAndTimeZone(string timeZoneStr)
@@ -67,8 +68,8 @@ public class ExcelReader<T> : IDisposable
         int sheetNumber = 0, int startRow = 0)
     {
         _workbookPart = _doc.WorkbookPart;
-        var workSheetParts = _workbookPart.WorksheetParts.ToList();
-        _worksheetPart = workSheetParts[sheetNumber];
+        var sheets = _workbookPart.Workbook.Descendants<Sheet>().ToList(); // in tab order
+        _worksheetPart = (WorksheetPart)_workbookPart.GetPartById(sheets[sheetNumber].Id);
 
         if (_worksheetPart == null)
         {
@@ -198,10 +199,13 @@ public class ExcelReader<T> : IDisposable
         switch (type)
         {
             case "System.Int32":
+            case "System.Int32?":
                 return GetNumberCellValue<int>(cell);
             case "System.Int64":
+            case "System.Int64?":
                 return GetNumberCellValue<long>(cell);
             case "System.Double":
+            case "System.Double?":
                 return GetNumberCellValue<double>(cell);
             case "System.DateTime":
                 return GetDateCellValue(cell);
@@ -247,7 +251,7 @@ public class ExcelReader<T> : IDisposable
 
         try
         {
-            numVal = (TNumValue)Convert.ChangeType(val, typeof(TNumValue));
+            numVal = (TNumValue)Convert.ChangeType(val, typeof(TNumValue), CultureInfo.InvariantCulture);
         }
         catch (FormatException)
         {
@@ -265,7 +269,7 @@ public class ExcelReader<T> : IDisposable
 
     private DateTime GetDateCellValue(Cell cell)
     {
-        var dateTime = DateTime.FromOADate(double.Parse(cell.InnerText));
+        var dateTime = DateTime.FromOADate(double.Parse(cell.InnerText, CultureInfo.InvariantCulture));
         if (dateTime == DateTime.MinValue || dateTime.Year < (DateTime.Now.Year - 50))
         {
             throw new ApplicationException("Date was " + cell.InnerText);
@@ -286,7 +290,7 @@ public class ExcelReader<T> : IDisposable
             return null;
         }
 
-        var dateTime = DateTime.FromOADate(double.Parse(cell.InnerText));
+        var dateTime = DateTime.FromOADate(double.Parse(cell.InnerText, CultureInfo.InvariantCulture));
         if (dateTime == DateTime.MinValue || dateTime.Year < (DateTime.Now.Year - 50))
         {
             return null;

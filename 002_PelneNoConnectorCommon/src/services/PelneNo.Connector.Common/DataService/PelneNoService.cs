@@ -64,7 +64,8 @@ namespace PelneNo.Connector.Common.DataService
         {
             _logger.LogInformation("ConnectToSignalR");
 
-            var token = await GetToken();
+            // Signs in before the hub connects; the hub asks for the current token on each (re)connect.
+            await GetToken();
 
             var signalRUrl = $"{ApiClient.Url}/hubs/system?source=connector";
 
@@ -73,7 +74,7 @@ namespace PelneNo.Connector.Common.DataService
             SystemHubConnection = new HubConnectionBuilder()
             .WithUrl(signalRUrl, options =>
             {
-                options.Headers.Add("Authorization", $"Bearer {token.AccessToken}");
+                options.AccessTokenProvider = async () => (await GetToken()).AccessToken;
             })
             .WithAutomaticReconnect(new SignalRRetryPolicy())
             .Build();
