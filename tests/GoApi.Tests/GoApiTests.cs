@@ -83,4 +83,27 @@ public class GoApiTests(AccountingStub stub) : IClassFixture<AccountingStub>
         Assert.Equal("A product with code H1 already exists", error.Message);
         Assert.Equal(("code", "Must be unique"), (Assert.Single(error.ValidationInfo.FieldsErrors).FieldName, error.ValidationInfo.FieldsErrors[0].Message));
     }
+
+    [Fact]
+    public void Patch_FromADataObjectOfAnotherType_CopiesTheSharedProperties()
+    {
+        var product = new Product { Code = "H1", Gtin = "7040000000001" };
+        product.Patch(new ProductGroup { Code = "G1", Name = "Hours", SalesPrice = 990m });
+        Assert.Equal(("G1", "Hours", 990m, "7040000000001"), (product.Code, product.Name, product.SalesPrice, product.Gtin));
+    }
+
+    [Fact]
+    public void Serialize_OfADataObject_LeavesTheCallersSettingsCamelCased()
+    {
+        var settings = JsonHelper.DefaultSettings;
+        JsonHelper.Serialize(new Product { Code = "H1" }, settings);
+        Assert.Equal("""{"firstName":"Ola"}""", JsonHelper.Serialize(new { FirstName = "Ola" }, settings));
+    }
+
+    [Fact]
+    public void ApiResult_WithAStringHoldingAQuoteAndABackslash_DeserializesToThatString()
+    {
+        var result = JsonHelper.GetApiResultObject("""{"success":true,"data":"6\" pipe, C:\\docs"}""");
+        Assert.Equal("6\" pipe, C:\\docs", JsonHelper.Deserialize<string>(result.Data));
+    }
 }

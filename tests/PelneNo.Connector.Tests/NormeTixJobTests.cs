@@ -20,6 +20,8 @@ public class NormeTixJobTests(StubFixture stub) : IClassFixture<StubFixture>
         var day = DateTime.Today.AddDays(-3).ToString("s");
         stub.State["dataValues"].Add(StubFixture.Node(new { id = 901, dataSourceId = 20, valueDate = day, value = 2.0, externalId = "4999" }));
         stub.State["dataValues"].Add(StubFixture.Node(new { id = 902, dataSourceId = 20, valueDate = day, value = 1.0 }));
+        foreach (var id in Enumerable.Range(1001, 1000)) // with 901 and 902 more than one page of the job's values
+            stub.State["dataValues"].Add(StubFixture.Node(new { id, dataSourceId = 20, valueDate = day, value = 2.0, externalId = id.ToString() }));
         var job = new Job { Id = 20, ConnectorId = Guid.Parse(StubFixture.ConnectorId), DataSourceId = 20, JobType = new JobType { ClassName = "NormeTixJob" } };
 
         await stub.RunJobOnce(job);
@@ -28,6 +30,7 @@ public class NormeTixJobTests(StubFixture stub) : IClassFixture<StubFixture>
         var log = stub.LogMessages(20);
         Assert.Contains("success: Copied 2 projects", log);
         Assert.Contains("warning: Zero projects to be copied", log);
+        Assert.Contains("information: Deleting existing hours to be replaced count: 1001", log);
         Assert.DoesNotContain(log, m => m.StartsWith("jobFailed") || m.StartsWith("error"));
 
         var projects = stub.State["projects"].ToList();

@@ -18,7 +18,7 @@ namespace PelneNo.Jobs.Lanverex.NormeTix
                 ApplicationKey = applicationKey,
                 ClientKey = clientKey,
                 TokenStore = new InMemoryTokenStore(),
-                EndPointHost = string.IsNullOrEmpty(debugEndPointUrl) ? Settings.EndPointMode.Demo : new Settings.Host(Settings.EndPointMode.Debug, debugEndPointUrl)
+                EndPointHost = string.IsNullOrEmpty(debugEndPointUrl) ? Settings.EndPointMode.Production : new Settings.Host(Settings.EndPointMode.Debug, debugEndPointUrl)
             };
 
         }

@@ -59,7 +59,7 @@ namespace GoApi.Core
 
         public IQueryable CreateQuery(Expression expression)
         {
-            var elementType = expression.Type;
+            var elementType = expression.Type.GetInterfaces().Prepend(expression.Type).First(t => t.IsGenericType && t.GetGenericTypeDefinition() == typeof(IEnumerable<>)).GetGenericArguments()[0];
             try
             {
                 return (IQueryable)Activator.CreateInstance(typeof(DataObjectServiceQuery<>).MakeGenericType(elementType), this, expression);

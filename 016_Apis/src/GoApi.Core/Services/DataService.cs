@@ -418,6 +418,8 @@ namespace GoApi.Core
                     break;
                 }
 
+                DisposeContent(responseMessage);
+
                 // Wait some small random time and then try again...
                 await Task.Delay(TimeSpan.FromSeconds(random.Next(1, 5)));
                 numberOfRetries++;

@@ -33,7 +33,7 @@ namespace GoApi.Core
             // Use a different serializer for DataObjects ...
             if (value is DataObject)
             {
-                settings.ContractResolver = new DataObjectChangeMapContractResolver();
+                settings = new JsonSerializerSettings(settings) { ContractResolver = new DataObjectChangeMapContractResolver() };
             }
 
             return JsonConvert.SerializeObject(value, settings);
@@ -92,7 +92,7 @@ namespace GoApi.Core
             var dataTokenAsString = dataToken?.ToString();
             if ((dataToken != null) && dataToken.Type == JTokenType.String)
             {
-                dataTokenAsString = $"\"{dataTokenAsString}\"";
+                dataTokenAsString = dataToken.ToString(Formatting.None);
             }
             if ((dataToken != null) && dataToken.Type == JTokenType.Boolean)
             {

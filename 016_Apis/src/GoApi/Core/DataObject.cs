@@ -114,7 +114,7 @@ namespace GoApi.Core
 		{
 			DataObjectPropertyInfo propertyInfo;
 			propertiesProvidedStateList.TryGetValue(propertyName, out propertyInfo);
-			var response = propertyInfo.IsProvided;
+			var response = propertyInfo != null && propertyInfo.IsProvided;
 			return response;
 		}
 
@@ -130,6 +130,14 @@ namespace GoApi.Core
 		void IProvidedProperties.ResetProvidedState(bool state, bool nested)
 		{
 			ResetProvidedPropertiesList(state);
+			if (!nested)
+				return;
+
+			foreach (var value in propertiesProvidedStateList.Values.Select(p => p.PropertyInfo.GetValue(this)))
+			{
+				foreach (var child in value as IEnumerable<IProvidedProperties> ?? new[] { value as IProvidedProperties })
+					child?.ResetProvidedState(state, true);
+			}
 		}
 
 		private void ResetProvidedPropertiesList(bool state)

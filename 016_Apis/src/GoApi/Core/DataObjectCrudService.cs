@@ -63,11 +63,11 @@ namespace GoApi.Core
 			string id = null;
 			if (key.PropertyType == typeof(Guid?))
 			{
-				id = ((Guid?)keyValue).Value.ToString();
+				id = ((Guid?)keyValue)?.ToString();
 			}
 			else if (key.PropertyType == typeof(long?))
 			{
-				id = ((long?) keyValue).Value.ToString();
+				id = ((long?) keyValue)?.ToString();
 			}
 
 			if (string.IsNullOrWhiteSpace(id))

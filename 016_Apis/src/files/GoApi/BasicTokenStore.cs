@@ -1,5 +1,6 @@
 using GoApi.Core;
 using System.Collections.Generic;
+using System.Formats.Nrbf;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 
@@ -81,8 +82,21 @@ namespace GoApi
                 {
                     if (fs == null || fs.Length == 0) return;
             
-                    var formatter = new BinaryFormatter();
-                    Tokens = (Dictionary<string, Token>) formatter.Deserialize(fs);
+                    // Reads the BinaryFormatter file as records, creating none of the types it names.
+                    var dictionary = (ClassRecord)NrbfDecoder.Decode(fs);
+                    Tokens = new Dictionary<string, Token>();
+                    if (!dictionary.HasMember("KeyValuePairs")) return;
+                    foreach (ClassRecord pair in ((SZArrayRecord<SerializationRecord>)dictionary.GetArrayRecord("KeyValuePairs")).GetArray())
+                    {
+                        var token = pair.GetClassRecord("value");
+                        Tokens[pair.GetString("key")] = token == null ? null : new Token
+                        {
+                            AccessToken = token.GetString("<AccessToken>k__BackingField"),
+                            RefreshToken = token.GetString("<RefreshToken>k__BackingField"),
+                            AccessTokenExpirationUtc = token.GetDateTime("<AccessTokenExpirationUtc>k__BackingField"),
+                            AccessTokenIssueDateUtc = token.GetDateTime("<AccessTokenIssueDateUtc>k__BackingField")
+                        };
+                    }
                 }
             }
         }
