@@ -155,35 +155,27 @@ namespace PelneNo.Jobs.ValdeTo
                 var yesterday = new TimePeriod { From = lastMonthLastDay, To = now };
 
                 // Check if we already got data from this period, if it is delete it
-                DataValueList existingValues;
-                do
-                {
-                    existingValues = await PublicApiV1.DataValues.GetValues(dataSourceId, yesterday.From, yesterday.To, null, 1, 10000);
+                var existingValues = await PublicApiV1.DataValues.GetAllValues(dataSourceId, yesterday.From, yesterday.To, null, 10000);
 
-                    if (existingValues.Values.Any())
-                    {
-                        await _jobLogger.Information($"Deleting values({existingValues.Values.Count}) for datasource:{dataSourceId}");
-                        await PublicApiV1.DataValues.DeleteValues(dataSourceId, existingValues.Values.Select(v => v.Id).ToList());
-                    }
-                } while (existingValues.Values.Count == 10000); // the deleted page's place is taken by the next one
+                if (existingValues.Values.Any())
+                {
+                    await _jobLogger.Information($"Deleting values({existingValues.Values.Count}) for datasource:{dataSourceId}");
+                    await PublicApiV1.DataValues.DeleteValues(dataSourceId, existingValues.Values.Select(v => v.Id).ToList());
+                }
 
                 // Get all MRR values from the source datasource
                 int sourceDataSourceId = 27;
                 var filter = "Dimension2 eq '26'";
 
                 logger.LogInformation("Retriveing values for datasource:"+sourceDataSourceId);
-                var valuesLastPeriod = await PublicApiV1.DataValues.GetValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, 1, 10000);
-                for (var page = 2; valuesLastPeriod.Values.Count == (page - 1) * 10000; page++)
-                    valuesLastPeriod.Values.AddRange((await PublicApiV1.DataValues.GetValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, page, 10000)).Values);
+                var valuesLastPeriod = await PublicApiV1.DataValues.GetAllValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, 10000);
 
                 for (var currentmonth = 0; currentmonth < monthsBackInTime; currentmonth++)
                 {
                     timePeriodToUpdate.From = timePeriodToUpdate.From.AddMonths(1);
                     timePeriodToUpdate.To = timePeriodToUpdate.To.AddMonths(1);
 
-                    var valuesThisPeriod = await PublicApiV1.DataValues.GetValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, 1, 10000);
-                    for (var page = 2; valuesThisPeriod.Values.Count == (page - 1) * 10000; page++)
-                        valuesThisPeriod.Values.AddRange((await PublicApiV1.DataValues.GetValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, page, 10000)).Values);
+                    var valuesThisPeriod = await PublicApiV1.DataValues.GetAllValues(sourceDataSourceId, timePeriodToUpdate.From, timePeriodToUpdate.To, filter, 10000);
 
                     var valuesLastPeriodChurn = valuesLastPeriod.Values.Where(n => !valuesThisPeriod.Values.Select(n1=>n1.ProjectId).Contains(n.ProjectId)).ToList();
                     var valuesLastPeriodNew = valuesThisPeriod.Values.Where(n => !valuesLastPeriod.Values.Select(n1 => n1.ProjectId).Contains(n.ProjectId)).ToList();

@@ -21,6 +21,21 @@ namespace PelneNo.Api.Client
             return GetResponseAndHandleError<DataValueList>(path);
         }
 
+        /// <summary>
+        /// All the datasource's values from..to, read page after page of pageSize until a page is not full.
+        /// </summary>
+        public async Task<DataValueList> GetAllValues(int dataSourceId, DateTime from, DateTime to, string valueTypeId = null, int pageSize = 1000)
+        {
+            var all = new DataValueList();
+            for (var pageIndex = 1; ; pageIndex++)
+            {
+                var page = await GetValues(dataSourceId, from, to, valueTypeId, pageIndex, pageSize);
+                all.Values.AddRange(page.Values);
+                if (page.Values.Count < pageSize)
+                    return all;
+            }
+        }
+
         public async Task DeleteValues(int dataSourceId, List<int> ids)
         {
             var response = await Client.PostAsync($"{BasePath}/{dataSourceId}/values/delete", ids.AsJson());

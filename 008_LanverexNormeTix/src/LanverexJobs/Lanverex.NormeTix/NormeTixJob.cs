@@ -78,13 +78,8 @@ namespace PelneNo.Jobs.Lanverex.NormeTix
                 DateTime dateFrom = DateTime.Today.AddDays(-30);
                 DateTime dateTo = DateTime.Today;
                 var timeTransactions = service.GetHours(dateFrom, dateTo);
-                var pelneNoHours = new List<Api.Model.V1.DataValue>();
-                for (int pageIndex = 1; ; pageIndex++)
-                {
-                    var dataValues = await PublicApiV1.DataValues.GetValues(dataSourceId, dateFrom, dateTo, valueTypeId: null, pageIndex: pageIndex, pageSize: 1000);
-                    pelneNoHours.AddRange(dataValues.Values);
-                    if (dataValues.Values.Count < 1000) break;
-                }
+                var dataValues = await PublicApiV1.DataValues.GetAllValues(dataSourceId, dateFrom, dateTo, valueTypeId: null, pageSize: 1000);
+                var pelneNoHours = dataValues.Values;
 
                 //Reload projects list after potentially creating new projects
                 pelneNoProjects = await PublicApiV1.Projects.ListProjects();
