@@ -33,11 +33,11 @@ namespace PelneNo.Jobs.Galrevo.Direct
                 throw new ArgumentNullException("ApiUrl");
             }
 
-            HttpClientHandler linxHandler = new HttpClientHandler();
-            linxHandler.ClientCertificateOptions = ClientCertificateOption.Manual;
+            HttpClientHandler httpClientHandler = new HttpClientHandler();
+            httpClientHandler.ClientCertificateOptions = ClientCertificateOption.Manual;
             _logger.LogInformation("Setting opp HttClient for location: " + config.Location);
             _logger.LogInformation("Setting opp HttClient with scope " + config.Scope);
-            _httpClient = new HttpClient(linxHandler)
+            _httpClient = new HttpClient(httpClientHandler)
             {
                 BaseAddress = new Uri(config.ApiUrl)
             };

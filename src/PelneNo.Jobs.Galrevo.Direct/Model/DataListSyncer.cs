@@ -43,10 +43,10 @@ namespace PelneNo.Jobs.Galrevo.Direct.Model
 
 
 
-        private async Task<List<DataListItem>> SyncDataList(int dataListId, List<DataListItem> list, List<string> identiFiers)
+        private async Task<List<DataListItem>> SyncDataList(int dataListId, List<DataListItem> list, List<string> identifiers)
         {
 
-            var newItems = identiFiers
+            var newItems = identifiers
                 .Where(i => !string.IsNullOrEmpty(i))
                 .Select(i => i.Trim().ToUpper())
                 .Distinct()
