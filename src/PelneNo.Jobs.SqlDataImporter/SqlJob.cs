@@ -57,8 +57,8 @@ namespace PelneNo.Jobs.SqlDataImporter
                 {
                     logger.LogInformation("Run jobPart: " + jobPart.Name);
                     await _jobLogger.Information("Run jobPart: " + jobPart.Name);
-                    var go = new SqlJobPart(sqlConfig, logger, _jobLogger, PublicApiV1, PublicApiInternal, jobPart);
-                    await go.Execute();
+                    var sqlJobPart = new SqlJobPart(sqlConfig, logger, _jobLogger, PublicApiV1, PublicApiInternal, jobPart);
+                    await sqlJobPart.Execute();
                     await _jobLogger.Information("Complated jobPart: " + jobPart.Name);
                 }
                 await _jobLogger.Finished();
