@@ -41,9 +41,9 @@ public static class PelneNoConfigurationBuilder
 
     public static GraphClientSettings GetGraphClientSettings(string name)
     {
-        var cordelConfig = new GraphClientSettings();
-        GetConfig().GetSection($"GraphClientSettings:{name}").Bind(cordelConfig);
-        return cordelConfig;
+        var graphClientSettings = new GraphClientSettings();
+        GetConfig().GetSection($"GraphClientSettings:{name}").Bind(graphClientSettings);
+        return graphClientSettings;
     }
 
     public static SqlConfig GetSqlConfig()
