@@ -9,10 +9,9 @@ public static class DateTimeExtensions
 {
     public static TimeSpan GetUtcOffset(this DateTime date, string timeZone)
     {
-        var timeZonePro = DateTimeZoneProviders.Tzdb[timeZone];
+        var dateTimeZone = DateTimeZoneProviders.Tzdb[timeZone];
         var instant = Instant.FromDateTimeUtc(DateTime.SpecifyKind(date, DateTimeKind.Utc));
-        var offset = timeZonePro.GetUtcOffset(instant).ToTimeSpan();
-        return offset;
+        return dateTimeZone.GetUtcOffset(instant).ToTimeSpan();
     }
 
     public static DateTime ConvertToUtc(this DateTime date, string timeZone)
