@@ -99,7 +99,7 @@ public class InitializeConnector
         {
             if (schedule != null && jobFromServer.ConnectorId.ToString().ToLower() == connectorId.ToLower())
             {
-                await ExeceuteJobOnce(jobFromServer);
+                await ExecuteJobOnce(jobFromServer);
             }
         });
     }
@@ -192,7 +192,7 @@ public class InitializeConnector
     }
    
 
-    private async Task ExeceuteJobOnce(Job job)
+    private async Task ExecuteJobOnce(Job job)
     {
         logger.LogDebug("Executing job " + job.Name + " once..");
         await schedule.ExecuteJobOnce(service, loggerFactory!, job);
