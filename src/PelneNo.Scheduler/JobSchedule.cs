@@ -98,9 +98,9 @@ namespace PelneNo.Scheduler
 
                 logger.LogDebug($"Loading {job.JobType.ClassName} assembly for job {job.Name}");
 
-                var jobAssembly = JobsPlugins?.FirstOrDefault(j => j.GetType().Name == job.JobType.ClassName);
+                var jobPlugin = JobsPlugins?.FirstOrDefault(j => j.GetType().Name == job.JobType.ClassName);
 
-                if (jobAssembly == null)
+                if (jobPlugin == null)
                 {
                     throw new Exception($"Assembly {job.JobType.ClassName} not found");
                 }
@@ -113,7 +113,7 @@ namespace PelneNo.Scheduler
                     { "loggerFactory", loggerFactory! }
                 };
 
-                var iJob = JobBuilder.Create(jobAssembly.GetType())
+                var iJob = JobBuilder.Create(jobPlugin.GetType())
                     .WithIdentity("job" + ++index, "group" + index)
                     .UsingJobData(dataMap)
                     .Build();
@@ -177,9 +177,9 @@ namespace PelneNo.Scheduler
                 throw new ArgumentNullException(nameof(job));
             }
 
-            var jobAssembly = JobsPlugins?.FirstOrDefault(j => j.GetType().Name == job.JobType.ClassName);
+            var jobPlugin = JobsPlugins?.FirstOrDefault(j => j.GetType().Name == job.JobType.ClassName);
 
-            if (jobAssembly == null)
+            if (jobPlugin == null)
             {
                 throw new ArgumentNullException($"{job.JobType.ClassName} is not found in assembly");
             }
@@ -195,7 +195,7 @@ namespace PelneNo.Scheduler
                 { "job", job }
             };
 
-            var iJob = JobBuilder.Create(jobAssembly.GetType())
+            var iJob = JobBuilder.Create(jobPlugin.GetType())
                 .WithIdentity(Guid.NewGuid().ToString(), Guid.NewGuid().ToString())
                 .UsingJobData(dataMap)
                 .Build();
