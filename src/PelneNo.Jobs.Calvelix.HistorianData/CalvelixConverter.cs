@@ -7,11 +7,11 @@ using PelneNo.Jobs.Calvelix.HistorianData.Model;
 namespace PelneNo.Jobs.Calvelix.HistorianData;
 public static class CalvelixConverter
 {
-    public static List<DataValue> TagDataSerieToDataValue(List<HistorianTagDataItem> tagDataImtems, HistorianTagDataJobConfig jobConfig)
+    public static List<DataValue> TagDataSerieToDataValue(List<HistorianTagDataItem> tagDataItems, HistorianTagDataJobConfig jobConfig)
     {
         var dataValueList = new List<DataValue>();
 
-        foreach (var item in tagDataImtems)
+        foreach (var item in tagDataItems)
         {
             var dataValue = new DataValue();
 

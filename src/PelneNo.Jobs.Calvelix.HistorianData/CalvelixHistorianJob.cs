@@ -60,8 +60,8 @@ public class CalvelixHistorianJob : IPelneNoJob
 
                 // Historian Tag Data
 
-                var tag = new HistorianTagDataJobPart(histConfig, logger, _jobLogger, PublicApiV1, jobPart);
-                await tag.Execute();
+                var tagDataJobPart = new HistorianTagDataJobPart(histConfig, logger, _jobLogger, PublicApiV1, jobPart);
+                await tagDataJobPart.Execute();
             }
 
             await _jobLogger.Finished();
