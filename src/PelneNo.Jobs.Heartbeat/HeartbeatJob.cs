@@ -36,9 +36,9 @@ namespace PelneNo.Jobs.Heartbeats
             ApiInternal apiInternalEventClient = PelneNoService.ApiInternalClient.Internal;
             StartTime = (DateTime)context.JobDetail.JobDataMap["startTime"];
 
-            Heartbeat readEvt = await apiInternalEventClient.Analytics.WriteHeartbeat(PelneNoService.ConnectorId, StartTime);
+            Heartbeat heartbeat = await apiInternalEventClient.Analytics.WriteHeartbeat(PelneNoService.ConnectorId, StartTime);
 
-            logger.LogDebug($"Heartbeat: {readEvt.Id} Time: {readEvt.TimeRunning}");
+            logger.LogDebug($"Heartbeat: {heartbeat.Id} Time: {heartbeat.TimeRunning}");
         }
     }
 }
