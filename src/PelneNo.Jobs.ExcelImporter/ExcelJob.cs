@@ -40,9 +40,9 @@ namespace PelneNo.Jobs.ExcelImporter
 
             try
             {
-                var connector = await PublicApiInternal.Connectors.GetJob(JobDetails.Id);
+                var job = await PublicApiInternal.Connectors.GetJob(JobDetails.Id);
 
-                foreach (var jobPart in connector.JobParts)
+                foreach (var jobPart in job.JobParts)
                 {
 
                     await _jobLogger.Information("Run jobPart: " + jobPart.Name);
