@@ -152,10 +152,10 @@ namespace PelneNo.Jobs.ValdeTo
                 var timePeriodToUpdate = new TimePeriod { From = lastMonthFirstDay, To = lastMonthLastDay };
 
                 // From the end of that month to current day
-                var yesterday = new TimePeriod { From = lastMonthLastDay, To = now };
+                var periodToReplace = new TimePeriod { From = lastMonthLastDay, To = now };
 
                 // Check if we already got data from this period, if it is delete it
-                var existingValues = await PublicApiV1.DataValues.GetAllValues(dataSourceId, yesterday.From, yesterday.To, null, 10000);
+                var existingValues = await PublicApiV1.DataValues.GetAllValues(dataSourceId, periodToReplace.From, periodToReplace.To, null, 10000);
 
                 if (existingValues.Values.Any())
                 {
