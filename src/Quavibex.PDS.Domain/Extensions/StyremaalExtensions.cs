@@ -13,7 +13,7 @@ namespace Quavibex.PDS.Domain.Extensions
             string code)
         {
             Styremaal value = values.FirstOrDefault(v => v.PrKode == code);
-            return value != null ? value.Verdi : (double?) null;
+            return value != null ? value.Verdi : null;
         }
         public static double? ValueForPrCode(
             this IEnumerable<Styremaal> values,
@@ -22,7 +22,7 @@ namespace Quavibex.PDS.Domain.Extensions
         {
             Styremaal value = values.FirstOrDefault(v => v.PrKode == code && 
                 string.Equals(v.Enhet, unit, StringComparison.CurrentCultureIgnoreCase));
-            return value != null ? value.Verdi : (double?)null;
+            return value != null ? value.Verdi : null;
         }
         public static double? MinValueForPrCode(
             this IEnumerable<Styremaal> values,
@@ -31,7 +31,7 @@ namespace Quavibex.PDS.Domain.Extensions
         {
             Styremaal value = values.FirstOrDefault(v => v.PrKode == code &&
                 string.Equals(v.Enhet, unit, StringComparison.CurrentCultureIgnoreCase));
-            return value != null ? value.Min : (double?)null;
+            return value != null ? value.Min : null;
         }
         public static double? MaxValueForPrCode(
             this IEnumerable<Styremaal> values,
@@ -40,7 +40,7 @@ namespace Quavibex.PDS.Domain.Extensions
         {
             Styremaal value = values.FirstOrDefault(v => v.PrKode == code &&
                 string.Equals(v.Enhet, unit, StringComparison.CurrentCultureIgnoreCase));
-            return value != null ? value.Max : (double?)null;
+            return value != null ? value.Max : null;
         }
 
         #endregion
