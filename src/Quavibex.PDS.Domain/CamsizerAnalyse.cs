@@ -101,10 +101,10 @@ namespace Quavibex.PDS.Domain
 				return value2;
 
 			double? sum = value1 + value2;
-			double average = 2;
+			double count = 2;
 			if (sum == null)
 				return null;
-			return sum/average;
+			return sum/count;
 		}
 	}
 }
