@@ -295,7 +295,7 @@ public class AnalysisReportGenerator
         if (dognMalm.TiO2 is null || dognKons.TiO2 is null) return result;
         
         
-        var h2O = dognKons.H2O == null || dognKons.H2O == 0 ? (double?)3.6 : dognKons.H2O;
+        var h2O = dognKons.H2O == null || dognKons.H2O == 0 ? 3.6 : dognKons.H2O;
         var paaGangTonn = data.Tonn.Where(t => paagangKoder.Contains(t.PrKode)).Sum(t => t.Tonn);
 
         if (paaGangTonn == 0 || paaGangTonn is null) return result;
@@ -304,8 +304,8 @@ public class AnalysisReportGenerator
         if (konsTonn == 0 || konsTonn == null) return result;
 
         
-        var tinInPaaGang = (paaGangTonn - paaGangTonn * ((double)2/(double)100)) * (dognMalm.TiO2 / 100);
-        var tinInKons = (konsTonn - konsTonn * (h2O / (double)100)) * (dognKons.TiO2 / 100);
+        var tinInPaaGang = (paaGangTonn - paaGangTonn * ((double)2/100)) * (dognMalm.TiO2 / 100);
+        var tinInKons = (konsTonn - konsTonn * (h2O / 100)) * (dognKons.TiO2 / 100);
     
         return (tinInKons * 100 / tinInPaaGang.Value);
     }
