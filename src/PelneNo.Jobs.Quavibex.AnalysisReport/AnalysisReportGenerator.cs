@@ -107,7 +107,7 @@ public class AnalysisReportGenerator
         row++;
         
         foreach (var item in data) {
-            if (item.PrKode == "5001") {
+            if (item.PrKode == PrKoder.C6) {
                 sheet.Cells[row, 0, row, 11].SetIsBold(true);
             }
             sheet.Cells[row, 0].SetValue(item.Bruksnavn);
@@ -195,7 +195,7 @@ public class AnalysisReportGenerator
         row++;
         
         foreach (var item in data) {
-            if (item.PrKode == "5001") {
+            if (item.PrKode == PrKoder.C6) {
                 sheet.Cells[row, 0, row, 14].SetIsBold(true);
             }
             sheet.Cells[row, 0].SetValue(item.Bruksnavn);
@@ -275,21 +275,21 @@ public class AnalysisReportGenerator
         double? result = null;
     
         List<string> konsKoder = new List<string>() {
-            "5110",
-            "5120",
-            "5140"
+            PrKoder.F1,
+            PrKoder.F2,
+            PrKoder.F4
         };
         List<string> paagangKoder = new List<string>() {
-            "3011",
-            "3021",
-            "3031",
-            "3041"
+            PrKoder.Molle1,
+            PrKoder.Molle2,
+            PrKoder.Molle3,
+            PrKoder.Molle4
         };
         
         
         
-        var dognMalm = data.DognProver.Where(p => p.PrKode == "3000").FirstOrDefault();
-        var dognKons = data.DognProver.Where(p => p.PrKode == "5001").FirstOrDefault();
+        var dognMalm = data.DognProver.Where(p => p.PrKode == PrKoder.Paagang).FirstOrDefault();
+        var dognKons = data.DognProver.Where(p => p.PrKode == PrKoder.C6).FirstOrDefault();
         
         if (dognMalm is null || dognKons is null) return result;
         if (dognMalm.TiO2 is null || dognKons.TiO2 is null) return result;
