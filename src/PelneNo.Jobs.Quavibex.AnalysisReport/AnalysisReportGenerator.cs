@@ -107,7 +107,7 @@ public class AnalysisReportGenerator
         row++;
         
         foreach (var item in data) {
-            if (item.PrKode == "5001") {
+            if (item.PrKode == PrKoder.C6) {
                 sheet.Cells[row, 0, row, 11].SetIsBold(true);
             }
             sheet.Cells[row, 0].SetValue(item.Bruksnavn);
@@ -195,7 +195,7 @@ public class AnalysisReportGenerator
         row++;
         
         foreach (var item in data) {
-            if (item.PrKode == "5001") {
+            if (item.PrKode == PrKoder.C6) {
                 sheet.Cells[row, 0, row, 14].SetIsBold(true);
             }
             sheet.Cells[row, 0].SetValue(item.Bruksnavn);
@@ -275,27 +275,27 @@ public class AnalysisReportGenerator
         double? result = null;
     
         List<string> konsKoder = new List<string>() {
-            "5110",
-            "5120",
-            "5140"
+            PrKoder.F1,
+            PrKoder.F2,
+            PrKoder.F4
         };
         List<string> paagangKoder = new List<string>() {
-            "3011",
-            "3021",
-            "3031",
-            "3041"
+            PrKoder.Molle1,
+            PrKoder.Molle2,
+            PrKoder.Molle3,
+            PrKoder.Molle4
         };
         
         
         
-        var dognMalm = data.DognProver.Where(p => p.PrKode == "3000").FirstOrDefault();
-        var dognKons = data.DognProver.Where(p => p.PrKode == "5001").FirstOrDefault();
+        var dognMalm = data.DognProver.Where(p => p.PrKode == PrKoder.Paagang).FirstOrDefault();
+        var dognKons = data.DognProver.Where(p => p.PrKode == PrKoder.C6).FirstOrDefault();
         
         if (dognMalm is null || dognKons is null) return result;
         if (dognMalm.TiO2 is null || dognKons.TiO2 is null) return result;
         
         
-        var h2O = dognKons.H2O == null || dognKons.H2O == 0 ? (double?)3.6 : dognKons.H2O;
+        var h2O = dognKons.H2O == null || dognKons.H2O == 0 ? 3.6 : dognKons.H2O;
         var paaGangTonn = data.Tonn.Where(t => paagangKoder.Contains(t.PrKode)).Sum(t => t.Tonn);
 
         if (paaGangTonn == 0 || paaGangTonn is null) return result;
@@ -304,8 +304,8 @@ public class AnalysisReportGenerator
         if (konsTonn == 0 || konsTonn == null) return result;
 
         
-        var tinInPaaGang = (paaGangTonn - paaGangTonn * ((double)2/(double)100)) * (dognMalm.TiO2 / 100);
-        var tinInKons = (konsTonn - konsTonn * (h2O / (double)100)) * (dognKons.TiO2 / 100);
+        var tinInPaaGang = (paaGangTonn - paaGangTonn * ((double)2/100)) * (dognMalm.TiO2 / 100);
+        var tinInKons = (konsTonn - konsTonn * (h2O / 100)) * (dognKons.TiO2 / 100);
     
         return (tinInKons * 100 / tinInPaaGang.Value);
     }
