@@ -21,7 +21,7 @@ namespace PIAdmin.Model
         public Task<AssetDatabaseList> GetAssetDatabases(string assetServerWebId) =>
             client.GetFromJsonAsync<AssetDatabaseList>($"assetservers/{assetServerWebId}/assetdatabases");
 
-        public Task<ElementList> GetAssetdasbaseElements(string assetDatabaseWebId) =>
+        public Task<ElementList> GetAssetDatabaseElements(string assetDatabaseWebId) =>
             client.GetFromJsonAsync<ElementList>($"assetdatabases/{assetDatabaseWebId}/elements");
 
         public Task<ElementList> GetElements(string elementWebId) =>

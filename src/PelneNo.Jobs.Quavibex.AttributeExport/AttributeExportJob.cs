@@ -171,7 +171,7 @@ public class AttributeExportJob : IPelneNoJob
                     breadCrumbs.Add(assetDatabase);
                     assetServer.Databases.Add(assetDatabase);
 
-                    ElementList element = piService.GetAssetdasbaseElements(assetDatabase.WebId).Result;
+                    ElementList element = piService.GetAssetDatabaseElements(assetDatabase.WebId).Result;
                     logger.LogDebug($"Database items: {element.Items.Count}");
 
                     foreach (var nextElement in element.Items)

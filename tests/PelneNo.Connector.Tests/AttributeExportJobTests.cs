@@ -14,7 +14,7 @@ public class AttributeExportJobTests(StubFixture stub) : IClassFixture<StubFixtu
 
         Assert.Equal(["PISRV1", "PISRV2"], (await pi.GetAssetList()).Items.Select(s => s.Name));
         Assert.Equal(["PDS", "Arkiv"], (await pi.GetAssetDatabases("F1RSsrv1")).Items.Select(d => d.Name));
-        Assert.Equal([("Fabrikk", true), ("Lager", false)], (await pi.GetAssetdasbaseElements("F1RDpds")).Items.Select(e => (e.Name, e.HasChildren)));
+        Assert.Equal([("Fabrikk", true), ("Lager", false)], (await pi.GetAssetDatabaseElements("F1RDpds")).Items.Select(e => (e.Name, e.HasChildren)));
         Assert.Equal(["Linje 1", "Linje 2"], (await pi.GetElements("F1EMfabrikk")).Items.Select(e => e.Name));
         var attribute = (await pi.GetAttributesForElement("F1EMtank1")).Items.Single();
         Assert.Equal(("F1ATniva", "Nivå", "percent", "PI Point", "Tidsserier"),
