@@ -7,7 +7,7 @@ namespace Quavibex.PDS.Domain
 
         public int Id { get; set; }
     }
-    public class BaseEntityWitLongId
+    public class BaseEntityWithLongId
     {
         public long Id { get; set; }
     }

@@ -3,7 +3,7 @@ using Quavibex.PDS.Domain.DataOperations.Assignment;
 
 namespace Quavibex.PDS.Domain;
 
-public class DataLoggElement : BaseEntityWitLongId{
+public class DataLoggElement : BaseEntityWithLongId{
 	public DataLoggElement(){
 		Tidspunkt = DateTime.Now;
 	}

@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Quavibex.PDS.Domain
 {
-    public class MicrodenseCamsizerAnalyse : BaseEntityWitLongId
+    public class MicrodenseCamsizerAnalyse : BaseEntityWithLongId
     {
 
         public DateTime? Dato { get; set; }

@@ -2,7 +2,7 @@ using System;
 
 namespace Quavibex.PDS.Domain
 {
-	public class MicrodenseMastersizerAnalyse : BaseEntityWitLongId
+	public class MicrodenseMastersizerAnalyse : BaseEntityWithLongId
 	{
 		public DateTime? Dato { get; set; }
 		public int WeekNumber { get; set; }

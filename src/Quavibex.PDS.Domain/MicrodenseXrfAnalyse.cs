@@ -4,7 +4,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace Quavibex.PDS.Domain
 {
-    public class MicrodenseXrfAnalyse : BaseEntityWitLongId
+    public class MicrodenseXrfAnalyse : BaseEntityWithLongId
     {
 
         public DateTime? Dato { get; set; }

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace Quavibex.PDS.Domain;
 
-public class Person : BaseEntityWitLongId{
+public class Person : BaseEntityWithLongId{
 	public Person(){
 		Tilganger = new List<UserPermission>();
 	}
