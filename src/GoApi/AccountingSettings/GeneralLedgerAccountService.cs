@@ -9,7 +9,7 @@ namespace GoApi.AccountingSettings
         [System.Obsolete("Please use a constructor specifying the endpoint mode")]
         public GeneralLedgerAccountService(IAuthorization authorization) : base(authorization, Settings.GeneralLedgerAccountApiEndPoint)
         { }
-        public GeneralLedgerAccountService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("generalLedgerAccount/"))
+        public GeneralLedgerAccountService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.GeneralLedgerAccountApi))
 		{	}
 	}
 }

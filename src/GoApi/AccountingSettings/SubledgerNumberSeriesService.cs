@@ -9,7 +9,7 @@ namespace GoApi.AccountingSettings
         [System.Obsolete("Please use a constructor specifying the endpoint mode")]
         public SubledgerNumberSeriesService(IAuthorization authorization) : this(authorization, Settings.Mode)
         { }
-        public SubledgerNumberSeriesService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("subledgerNumberSeries/"))
+        public SubledgerNumberSeriesService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.SubledgerNumberSeriesApi))
         {	}
         public virtual System.Linq.IQueryable<SubledgerNumberSeries> Get()
         {

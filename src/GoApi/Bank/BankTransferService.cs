@@ -8,7 +8,7 @@ namespace GoApi.Bank
         [System.Obsolete("Please use a constructor specifying the endpoint mode")]
         public BankTransferService(IAuthorization authorization) : this(authorization, Settings.Mode)
         { }
-        public BankTransferService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("bank/bankTransfer/"))
+        public BankTransferService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.BankTransferApi))
 		{ }
 	}
 }

@@ -8,7 +8,7 @@ namespace GoApi.Bank
         [System.Obsolete("Please use a constructor specifying the endpoint mode")]
         public ClientBankAccountService(IAuthorization authorization) : this(authorization, Settings.Mode)
         { }
-        public ClientBankAccountService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("bank/clientBankAccount/"))
+        public ClientBankAccountService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.ClientBankAccountApi))
 		{ }
 	}
 }

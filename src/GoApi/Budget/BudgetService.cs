@@ -6,7 +6,7 @@ namespace GoApi.Budget
 {
 	public class BudgetService : DataObjectCrudService<Budget>
 	{
-	    public BudgetService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("budget/"))
+	    public BudgetService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.Budget))
 		{
 		}
 	}

@@ -46,7 +46,7 @@ namespace GoApi.Client
 
 		public ClientAuthService(Core.Global.Settings.Host host)
 		{
-			baseUri = host.GetEndPoint("clientauth/");
+			baseUri = host.GetEndPoint(Core.Global.Settings.EndPoints.ClientAuthApi);
 		}
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace GoApi.Client
 		public ClientService(IAuthorization authorization, Uri baseUri) : base(authorization, baseUri)
 		{ }
 
-		public ClientService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("client/"))
+		public ClientService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.ClientApi))
 		{ }
 
 		public Client Get()

@@ -13,7 +13,7 @@ namespace GoApi.Common
         [Obsolete("Please use a constructor specifying the endpoint mode")]
         public BlobService(IAuthorization authorization) : this(authorization, Settings.Mode)
         { }
-        public BlobService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("blob/"))
+        public BlobService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.BlobApi))
 		{ }
 
 		public Stream GetVoucherImage(long voucherNo, int pageNo)

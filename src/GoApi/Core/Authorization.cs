@@ -88,8 +88,8 @@ namespace GoApi.Core
 
 			var authorizationHost = settings.EndPointHost ?? new Global.Settings.Host(Global.Settings.Mode, "http://api.debug.example");
 
-			var authorizationEndpoint = authorizationHost.GetEndPoint("/OAuth/Authorize");
-			var tokenEndpoint = authorizationHost.GetEndPoint("/OAuth/Token");
+			var authorizationEndpoint = authorizationHost.GetEndPoint(Global.Settings.EndPoints.Authorization);
+			var tokenEndpoint = authorizationHost.GetEndPoint(Global.Settings.EndPoints.Token);
 
 			authorization.Settings = settings;
 			

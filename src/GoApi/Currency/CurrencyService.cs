@@ -6,7 +6,7 @@ namespace GoApi.Currency
 {
     public class CurrencyService : DataObjectBasicService<Currency>
     {
-        public CurrencyService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("currency/"))
+        public CurrencyService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.Currency))
         { }
 
         public virtual IQueryable<Currency> GetCurrencies()

@@ -15,7 +15,7 @@ namespace GoApi.DebtCollection
         [Obsolete("Please use a constructor specifying the endpoint mode")]
         public DebtCollectionService(IAuthorization authorization) : this(authorization, Settings.Mode)
         { }
-        public DebtCollectionService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("debtCollection/"))
+        public DebtCollectionService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.DebtCollectionApi))
         { }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace GoApi.Invoices
         {
         }
 
-        public BrandingThemeService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("brandingTheme/"))
+        public BrandingThemeService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.BrandingThemeApi))
         {
         }
 

@@ -5,7 +5,7 @@ namespace GoApi.Invoices
 { 
     public class DeliveryTermsService : DataObjectCrudService<DeliveryTerm>
     {
-        public DeliveryTermsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("deliveryTerms/"))
+        public DeliveryTermsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.DeliveryTerms))
         {
         }
     }

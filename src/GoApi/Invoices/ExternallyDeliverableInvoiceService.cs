@@ -16,7 +16,7 @@ namespace GoApi.Invoices
         {
         }
 
-        public ExternallyDeliverableInvoiceService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("externallyDeliverableInvoice/"))
+        public ExternallyDeliverableInvoiceService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.ExternallyDeliverableInvoiceApi))
         {
         }
 

@@ -11,7 +11,7 @@ namespace GoApi.Invoices
         {            
         }
 
-        public InvoiceAttachmentService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("invoiceAttachment/"))
+        public InvoiceAttachmentService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.InvoiceAttachmentApi))
         {
         }        
     }

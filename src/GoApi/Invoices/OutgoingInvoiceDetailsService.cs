@@ -13,7 +13,7 @@ namespace GoApi.Invoices
         {
         }
 
-        public OutgoingInvoiceDetailsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("outgoingInvoice/"))
+        public OutgoingInvoiceDetailsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.OutgoingInvoiceApi))
         {
         }       
 

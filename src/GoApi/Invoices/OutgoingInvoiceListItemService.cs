@@ -14,7 +14,7 @@ namespace GoApi.Invoices
         public OutgoingInvoiceListItemService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
         {
         }
-        public OutgoingInvoiceListItemService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("outgoingInvoice/") )
+        public OutgoingInvoiceListItemService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.OutgoingInvoiceApi) )
         {
         }
 

@@ -5,7 +5,7 @@ namespace GoApi.Invoices
 { 
     public class PaymentTermsService : DataObjectCrudService<PaymentTerm>
     {
-        public PaymentTermsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("paymentTerms/"))
+        public PaymentTermsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.PaymentTerms))
         {
         }
     }

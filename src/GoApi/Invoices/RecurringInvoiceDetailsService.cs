@@ -12,7 +12,7 @@ namespace GoApi.Invoices
         {
         }
 
-        public RecurringInvoiceDetailsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("recurringInvoice/"))
+        public RecurringInvoiceDetailsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.RecurringInvoiceApi))
         {
         }       
 

@@ -14,7 +14,7 @@ namespace GoApi.Invoices
         public RecurringInvoiceListItemService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
         {
         }
-        public RecurringInvoiceListItemService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("recurringInvoice/"))
+        public RecurringInvoiceListItemService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.RecurringInvoiceApi))
         {
         }   
 

@@ -12,7 +12,7 @@ namespace GoApi.Products
         }
 
         public ProductGroupService(IAuthorization authorization, Settings.Host host) : base(authorization,
-            host.GetEndPoint("productGroup/"))
+            host.GetEndPoint(Settings.EndPoints.ProductGroupApi))
         {
         }
     }

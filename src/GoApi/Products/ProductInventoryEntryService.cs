@@ -7,7 +7,7 @@ namespace GoApi.Products
     public class ProductInventoryEntryService : Core.DataObjectBasicService<ProductInventoryEntry>
     {
         public ProductInventoryEntryService(IAuthorization authorization, Settings.Host host) : base(authorization,
-            host.GetEndPoint("productInventoryEntry/"))
+            host.GetEndPoint(Settings.EndPoints.ProductInventoryEntryApi))
         {
         }
 

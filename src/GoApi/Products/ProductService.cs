@@ -12,7 +12,7 @@ namespace GoApi.Products
         }
 
         public ProductService(IAuthorization authorization, Settings.Host host) : base(authorization,
-            host.GetEndPoint("product/"))
+            host.GetEndPoint(Settings.EndPoints.ProductApi))
         {
         }
     }

@@ -12,7 +12,7 @@ namespace GoApi.Projects
         }
 
         internal DirectProjectActivityService(IAuthorization authorization, Settings.Host host) : base(authorization,
-            host.GetEndPoint("projectActivity/"))
+            host.GetEndPoint(Settings.EndPoints.ProjectActivityApi))
         {
         }
     }

@@ -12,7 +12,7 @@ namespace GoApi.Projects
         }
 
         internal DirectProjectTeamMemberService(IAuthorization authorization, Settings.Host host) : base(authorization,
-            host.GetEndPoint("projectTeamMember/"))
+            host.GetEndPoint(Settings.EndPoints.ProjectTeamMemberApi))
         {
         }
     }

@@ -12,7 +12,7 @@ namespace GoApi.Projects
         }
 
         public LocationService(IAuthorization authorization, Settings.Host host) : base(authorization,
-            host.GetEndPoint("location/"))
+            host.GetEndPoint(Settings.EndPoints.LocationApi))
         {
         }
     }

@@ -15,7 +15,7 @@ namespace GoApi.Projects
         }
 
         public ProjectService(IAuthorization authorization, Settings.Host host) : base(authorization,
-            host.GetEndPoint("project/"))
+            host.GetEndPoint(Settings.EndPoints.ProjectApi))
         {
             teamMemberService = new Lazy<ProjectTeamMemberService<Project>>(() =>
             {

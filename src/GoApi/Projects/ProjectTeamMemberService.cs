@@ -29,7 +29,7 @@ namespace GoApi.Projects
         }
 
         public ProjectTeamMemberService(IAuthorization authorization, Settings.Host host) : base(authorization,
-            host.GetEndPoint("project/"))
+            host.GetEndPoint(Settings.EndPoints.ProjectApi))
         {
             directProjectTeamMemberService = new Lazy<DirectProjectTeamMemberService>(() =>
             {

@@ -6,7 +6,7 @@ namespace GoApi.Quality
 {
     public class QualityAssignmentService : Core.DataObjectBasicService<AssignmentAgreement>
     {
-        public QualityAssignmentService(Core.IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("quality/qualityassignment/"))
+        public QualityAssignmentService(Core.IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.Quality))
         {
         }
 

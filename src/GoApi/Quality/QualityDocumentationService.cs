@@ -10,7 +10,7 @@ namespace GoApi.Quality
     {
         
 
-        public QualityDocumentationService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("quality/qualityDocumentation/"))
+        public QualityDocumentationService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.QualityDocumentation))
         {
         }
 

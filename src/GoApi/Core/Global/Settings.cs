@@ -25,10 +25,10 @@ public static class Settings
     public static string ApiServer => GetBaseUrl(Mode);
 
     [Obsolete("Please use new Host([mode]).GetEndPoint(Settings.EndPoints.Authorization) instead")]
-    public static Uri AuthorizationEndPointUri => new Uri(new Uri(AuthServer), "/OAuth/Authorize");
+    public static Uri AuthorizationEndPointUri => new Uri(new Uri(AuthServer), EndPoints.Authorization);
 
     [Obsolete("Please use new Host([mode]).GetEndPoint(Settings.EndPoints.Token) instead")]
-    public static Uri TokenEndPointUri => new Uri(new Uri(AuthServer), "/OAuth/Token");
+    public static Uri TokenEndPointUri => new Uri(new Uri(AuthServer), EndPoints.Token);
 
     [Obsolete("Please use new Host([mode]).Url instead")]
     public static Uri ApiBaseUri => new Uri(new Uri(ApiServer), "/");
