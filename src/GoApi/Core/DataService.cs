@@ -413,7 +413,7 @@ namespace GoApi.Core
                 responseMessage = await client.SendAsync(httpRequestMessage, System.Threading.CancellationToken.None);
 
                 // Don't continue retrying if not throttled
-                if (responseMessage.StatusCode != (HttpStatusCode)429)
+                if (responseMessage.StatusCode != HttpStatusCode.TooManyRequests)
                 {
                     break;
                 }
@@ -448,7 +448,7 @@ namespace GoApi.Core
                         string uri = responseMessage.RequestMessage?.RequestUri?.ToString() ?? "{unknown}";
                         string reason = (string.IsNullOrWhiteSpace(responseMessage.ReasonPhrase) ? "{unknown}" : responseMessage.ReasonPhrase);
                         throw new ApiAuthenticationException($"Access to the URI {uri} was denied. Reason: {reason}");
-                    case (HttpStatusCode)429:
+                    case HttpStatusCode.TooManyRequests:
                         DisposeContent(responseMessage);
                         throw new ThrottledApiException($"Max number of requests per second exceeded (after {Global.Settings.MaxNumberOfRetriesWhenThrottledByTheServer} retries)");
                     case HttpStatusCode.Forbidden:
