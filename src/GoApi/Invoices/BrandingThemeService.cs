@@ -8,7 +8,7 @@ namespace GoApi.Invoices
     public class BrandingThemeService : DataObjectBasicService<BrandingTheme>
     {      
         [System.Obsolete("Please use a constructor specifying the endpoint mode")]
-        public BrandingThemeService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)        
+        public BrandingThemeService(IAuthorization authorization) : this(authorization, Settings.Mode)        
         {
         }
 

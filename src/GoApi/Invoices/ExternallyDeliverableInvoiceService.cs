@@ -12,7 +12,7 @@ namespace GoApi.Invoices
     {      
 
         [System.Obsolete("Please use a constructor specifying the endpoint mode")]
-        public ExternallyDeliverableInvoiceService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)        
+        public ExternallyDeliverableInvoiceService(IAuthorization authorization) : this(authorization, Settings.Mode)        
         {
         }
 

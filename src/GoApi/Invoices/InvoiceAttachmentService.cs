@@ -7,7 +7,7 @@ namespace GoApi.Invoices
     public class InvoiceAttachmentService : DataObjectCrudService<InvoiceAttachment>
     {
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public InvoiceAttachmentService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
+        public InvoiceAttachmentService(IAuthorization authorization) : this(authorization, Settings.Mode)
         {            
         }
 

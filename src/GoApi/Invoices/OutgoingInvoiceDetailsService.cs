@@ -9,7 +9,7 @@ namespace GoApi.Invoices
     public class OutgoingInvoiceDetailsService : DataService
     {
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public OutgoingInvoiceDetailsService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
+        public OutgoingInvoiceDetailsService(IAuthorization authorization) : this(authorization, Settings.Mode)
         {
         }
 

@@ -11,7 +11,7 @@ namespace GoApi.Invoices
     public class OutgoingInvoiceListItemService : DataService
     {
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public OutgoingInvoiceListItemService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
+        public OutgoingInvoiceListItemService(IAuthorization authorization) : this(authorization, Settings.Mode)
         {
         }
         public OutgoingInvoiceListItemService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.OutgoingInvoiceApi) )

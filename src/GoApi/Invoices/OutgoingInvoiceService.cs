@@ -12,7 +12,7 @@ namespace GoApi.Invoices
         private readonly Lazy<OutgoingInvoiceDetailsService> outgoingInvoiceDetailsService;
 
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public OutgoingInvoiceService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)        
+        public OutgoingInvoiceService(IAuthorization authorization) : this(authorization, Settings.Mode)        
         {
         }
 

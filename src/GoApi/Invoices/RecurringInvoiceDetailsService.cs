@@ -8,7 +8,7 @@ namespace GoApi.Invoices
     public class RecurringInvoiceDetailsService : DataService
     {
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public RecurringInvoiceDetailsService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
+        public RecurringInvoiceDetailsService(IAuthorization authorization) : this(authorization, Settings.Mode)
         {
         }
 

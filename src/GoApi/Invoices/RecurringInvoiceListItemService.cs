@@ -11,7 +11,7 @@ namespace GoApi.Invoices
     public class RecurringInvoiceListItemService : DataService
     {
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public RecurringInvoiceListItemService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
+        public RecurringInvoiceListItemService(IAuthorization authorization) : this(authorization, Settings.Mode)
         {
         }
         public RecurringInvoiceListItemService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.RecurringInvoiceApi))
