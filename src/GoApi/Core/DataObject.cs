@@ -100,9 +100,7 @@ namespace GoApi.Core
 			if (properties.Count() > 1)
 				throw new Exception("Class can only contain one property with Key attribute");
 
-			var property = properties.First();
-
-			return property;
+			return properties.First();
 		}
 
 		bool IProvidedProperties.HasProperty(string propertyName)
@@ -114,8 +112,7 @@ namespace GoApi.Core
 		{
 			DataObjectPropertyInfo propertyInfo;
 			propertiesProvidedStateList.TryGetValue(propertyName, out propertyInfo);
-			var response = propertyInfo != null && propertyInfo.IsProvided;
-			return response;
+			return propertyInfo != null && propertyInfo.IsProvided;
 		}
 
 		void IProvidedProperties.SetIsProvided(string propertyName, bool state)
@@ -229,8 +226,7 @@ namespace GoApi.Core
 				var currentProperty = current.FirstOrDefault(t => t.Path == snapshotProperty.Path);
 				if (!JToken.DeepEquals(snapshotProperty, currentProperty))
 				{
-					string jsonPath = currentProperty.Path;
-					changes.Add(jsonPath);
+					changes.Add(currentProperty.Path);
 				}
 			}
 

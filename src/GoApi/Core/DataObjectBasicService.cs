@@ -15,7 +15,7 @@ namespace GoApi.Core
 
 		protected virtual IQueryable<T> Get(string methodName = null, NameValueCollection parameters = null)
 		{
-			var res = new DataObjectServiceQuery<T>(
+			return new DataObjectServiceQuery<T>(
 				queryParameters =>
 				{
 					if (parameters != null)
@@ -32,7 +32,6 @@ namespace GoApi.Core
 					}
 					return await GetODataResultAsync<T>(methodName, queryParameters);
 				});
-			return res;
 		}
 	}
 

@@ -38,9 +38,7 @@ namespace GoApi.Core
             var options = LinqToOData.Translate(expression, null);
             var urlEncodedFilter = options.ToNameValueCollection();
 
-            var returnedObject = executorDelegate(urlEncodedFilter);
-
-            return returnedObject;
+            return executorDelegate(urlEncodedFilter);
         }
 
         public TResult Execute<TResult>(Expression expression)
@@ -74,9 +72,7 @@ namespace GoApi.Core
         {
             var queryString = LinqToOData.Translate(expression, options);
             var urlEncodedFilter = queryString.ToNameValueCollection();
-            var oDataResult = (IODataResult<T>)(await asyncExecutorDelegate(urlEncodedFilter));
-
-            return oDataResult;
+            return (IODataResult<T>)(await asyncExecutorDelegate(urlEncodedFilter));
         }
     }
 }
