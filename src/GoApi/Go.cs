@@ -88,7 +88,7 @@ namespace GoApi
             productGroupService = new Lazy<ProductGroupService>(() => new ProductGroupService(this.authorization, host));
             contactGroupService = new Lazy<ContactGroupService>(() => new ContactGroupService(this.authorization, host));
 
-            outgoingInvoiceServices = new Lazy<OutgoingInvoiceService>(() => new OutgoingInvoiceService(this.authorization, host));
+            outgoingInvoiceService = new Lazy<OutgoingInvoiceService>(() => new OutgoingInvoiceService(this.authorization, host));
 
             clientBankAccountService = new Lazy<ClientBankAccountService>(() => new ClientBankAccountService(this.authorization, host));
             bankTransferService = new Lazy<BankTransferService>(() => new BankTransferService(this.authorization, host));
@@ -111,7 +111,7 @@ namespace GoApi
             financingService = new Lazy<FinancingService>(() => new FinancingService(this.authorization, host));
             budgetService = new Lazy<BudgetService>(() => new BudgetService(this.authorization, host));
             quoteService = new Lazy<QuoteService>(() => new QuoteService(this.authorization, host));
-            qualityAssignmentServiceService = new Lazy<Quality.QualityAssignmentService>(() => new Quality.QualityAssignmentService(this.authorization, host));
+            qualityAssignmentService = new Lazy<Quality.QualityAssignmentService>(() => new Quality.QualityAssignmentService(this.authorization, host));
             contactShareholderService = new Lazy<ContactShareholderService>(() => new ContactShareholderService(this.authorization, host));
             contactUltimateBeneficialOwnerService = new Lazy<ContactUltimateBeneficialOwnerService>(() => new ContactUltimateBeneficialOwnerService(this.authorization, host));
             qualityDocumentationService = new Lazy<Quality.QualityDocumentationService>(() => new Quality.QualityDocumentationService(this.authorization, host));
@@ -170,8 +170,8 @@ namespace GoApi
         public PayrollServices Payroll => payrollServices.Value;
         private Lazy<PayrollServices> payrollServices;
 
-        public OutgoingInvoiceService OutgoingInvoice => outgoingInvoiceServices.Value;
-        private Lazy<OutgoingInvoiceService> outgoingInvoiceServices;
+        public OutgoingInvoiceService OutgoingInvoice => outgoingInvoiceService.Value;
+        private Lazy<OutgoingInvoiceService> outgoingInvoiceService;
         
         public ClientBankAccountService ClientBankAccount => clientBankAccountService.Value;
         private Lazy<ClientBankAccountService> clientBankAccountService;
@@ -232,8 +232,8 @@ namespace GoApi
         public QuoteService Quote => quoteService.Value;
         private Lazy<QuoteService> quoteService;
 
-        public Quality.QualityAssignmentService QualityAssignment => qualityAssignmentServiceService.Value;
-        private Lazy<Quality.QualityAssignmentService> qualityAssignmentServiceService;
+        public Quality.QualityAssignmentService QualityAssignment => qualityAssignmentService.Value;
+        private Lazy<Quality.QualityAssignmentService> qualityAssignmentService;
 
         public ContactShareholderService Shareholder => contactShareholderService.Value;
         private Lazy<ContactShareholderService> contactShareholderService;
