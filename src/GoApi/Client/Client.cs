@@ -172,8 +172,8 @@ namespace GoApi.Client
 
             var requestBody = Newtonsoft.Json.JsonConvert.SerializeObject(clientOnboardingRequestDto);
             var client = new Core.OAuth.OAuthClient();
-            var createTemporaryUrl = new Uri(baseUri, nameof(RetrieveClientDataFromSessionId));
-            var result = JsonHelper.GetApiResultObject(await client.DownloadUri(createTemporaryUrl, requestBody,
+            var retrieveClientDataUri = new Uri(baseUri, nameof(RetrieveClientDataFromSessionId));
+            var result = JsonHelper.GetApiResultObject(await client.DownloadUri(retrieveClientDataUri, requestBody,
                 "application/json", System.Net.Http.HttpMethod.Post, timeOut: TimeSpan.FromMinutes(5)));
             DataService.EnsureApiSuccessResult(result);
 

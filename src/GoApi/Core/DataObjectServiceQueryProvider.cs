@@ -70,8 +70,8 @@ namespace GoApi.Core
 
         public virtual async Task<IODataResult<T>> ExecuteQueryAsync<T>(Expression expression, ODataQueryOptions options)
         {
-            var queryString = LinqToOData.Translate(expression, options);
-            var urlEncodedFilter = queryString.ToNameValueCollection();
+            var queryOptions = LinqToOData.Translate(expression, options);
+            var urlEncodedFilter = queryOptions.ToNameValueCollection();
             return (IODataResult<T>)(await asyncExecutorDelegate(urlEncodedFilter));
         }
     }

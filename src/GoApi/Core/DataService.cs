@@ -481,9 +481,9 @@ namespace GoApi.Core
             }
             else if (entity is IEnumerable<DataObject> dataObjectEnumerable)
             {
-                foreach (DataObject dataObject2 in dataObjectEnumerable)
+                foreach (DataObject item in dataObjectEnumerable)
                 {
-                    dataObject2.Snapshot();
+                    item.Snapshot();
                 }
             }
         }
