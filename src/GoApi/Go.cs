@@ -64,7 +64,7 @@ namespace GoApi
 
 
         [Obsolete("Please use Go.CreateAsync or Go(IAuthorization authorization, EndpointMode mode) instead")]
-        public Go() : this((IAuthorization) null, Settings.Mode) {}
+        public Go() : this(null, Settings.Mode) {}
 
 
         private void Initialize(IAuthorization authorization, Host host)
