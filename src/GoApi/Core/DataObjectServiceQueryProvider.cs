@@ -38,9 +38,7 @@ namespace GoApi.Core
             var options = LinqToOData.Translate(expression, null);
             var urlEncodedFilter = options.ToNameValueCollection();
 
-            var returnedObject = executorDelegate(urlEncodedFilter);
-
-            return returnedObject;
+            return executorDelegate(urlEncodedFilter);
         }
 
         public TResult Execute<TResult>(Expression expression)
@@ -72,11 +70,9 @@ namespace GoApi.Core
 
         public virtual async Task<IODataResult<T>> ExecuteQueryAsync<T>(Expression expression, ODataQueryOptions options)
         {
-            var queryString = LinqToOData.Translate(expression, options);
-            var urlEncodedFilter = queryString.ToNameValueCollection();
-            var oDataResult = (IODataResult<T>)(await asyncExecutorDelegate(urlEncodedFilter));
-
-            return oDataResult;
+            var queryOptions = LinqToOData.Translate(expression, options);
+            var urlEncodedFilter = queryOptions.ToNameValueCollection();
+            return (IODataResult<T>)(await asyncExecutorDelegate(urlEncodedFilter));
         }
     }
 }

@@ -8,11 +8,11 @@ namespace GoApi.Invoices
     public class BrandingThemeService : DataObjectBasicService<BrandingTheme>
     {      
         [System.Obsolete("Please use a constructor specifying the endpoint mode")]
-        public BrandingThemeService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)        
+        public BrandingThemeService(IAuthorization authorization) : this(authorization, Settings.Mode)        
         {
         }
 
-        public BrandingThemeService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("brandingTheme/"))
+        public BrandingThemeService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.BrandingThemeApi))
         {
         }
 

@@ -12,11 +12,11 @@ namespace GoApi.Invoices
     {      
 
         [System.Obsolete("Please use a constructor specifying the endpoint mode")]
-        public ExternallyDeliverableInvoiceService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)        
+        public ExternallyDeliverableInvoiceService(IAuthorization authorization) : this(authorization, Settings.Mode)        
         {
         }
 
-        public ExternallyDeliverableInvoiceService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("externallyDeliverableInvoice/"))
+        public ExternallyDeliverableInvoiceService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.ExternallyDeliverableInvoiceApi))
         {
         }
 

@@ -7,11 +7,11 @@ namespace GoApi.Invoices
     public class InvoiceAttachmentService : DataObjectCrudService<InvoiceAttachment>
     {
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public InvoiceAttachmentService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
+        public InvoiceAttachmentService(IAuthorization authorization) : this(authorization, Settings.Mode)
         {            
         }
 
-        public InvoiceAttachmentService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("invoiceAttachment/"))
+        public InvoiceAttachmentService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.InvoiceAttachmentApi))
         {
         }        
     }

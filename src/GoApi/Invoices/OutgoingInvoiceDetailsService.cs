@@ -9,11 +9,11 @@ namespace GoApi.Invoices
     public class OutgoingInvoiceDetailsService : DataService
     {
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public OutgoingInvoiceDetailsService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
+        public OutgoingInvoiceDetailsService(IAuthorization authorization) : this(authorization, Settings.Mode)
         {
         }
 
-        public OutgoingInvoiceDetailsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("outgoingInvoice/"))
+        public OutgoingInvoiceDetailsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.OutgoingInvoiceApi))
         {
         }       
 

@@ -8,11 +8,11 @@ namespace GoApi.Invoices
     public class RecurringInvoiceDetailsService : DataService
     {
         [Obsolete("Please use a constructor specifying the endpoint mode")]
-        public RecurringInvoiceDetailsService(IAuthorization authorization) : this(authorization, (Settings.Host)Settings.Mode)
+        public RecurringInvoiceDetailsService(IAuthorization authorization) : this(authorization, Settings.Mode)
         {
         }
 
-        public RecurringInvoiceDetailsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint("recurringInvoice/"))
+        public RecurringInvoiceDetailsService(IAuthorization authorization, Settings.Host host) : base(authorization, host.GetEndPoint(Settings.EndPoints.RecurringInvoiceApi))
         {
         }       
 
