@@ -24,7 +24,7 @@ namespace PelneNo.Api.Client.Internal
 
             var res = await Client.PostAsync(BasePath + "/heartbeat", hb.AsJson());
 
-            return await SerializePayload<Heartbeat>(res);
+            return await DeserializePayload<Heartbeat>(res);
         }
 
         public async Task<bool> LogMessage(string message, Guid? connectorId, int? jobId, int? jobPartId, Guid? runId, LogMessageType type, Exception? ex = default)

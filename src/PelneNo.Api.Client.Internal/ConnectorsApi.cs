@@ -29,7 +29,7 @@ namespace PelneNo.Api.Client.Internal
             var path = $"{BasePath}/jobs/{jobId}/jobparts";
             var res = await Client.PostAsync(path, jobPart.AsJson());
             if (res.IsSuccessStatusCode)
-                return await SerializePayload<JobPart>(res);
+                return await DeserializePayload<JobPart>(res);
 
             await HandleError(res, true);
 
@@ -41,7 +41,7 @@ namespace PelneNo.Api.Client.Internal
             var path = $"{BasePath}/jobs/{jobPart.JobId}/jobparts/{jobPart.Id}";
             var res = await Client.PutAsync(path, jobPart.AsJson());
             if (res.IsSuccessStatusCode)
-                return await SerializePayload<JobPart>(res);
+                return await DeserializePayload<JobPart>(res);
 
             await HandleError(res, true);
 

@@ -17,7 +17,7 @@ namespace PelneNo.Api.Client.Internal
             var response = await Client.GetAsync($"{BasePath}/GetInvoiceSummaryForPeriod?from={from.ConvertToUtcString()}&to={to.ConvertToUtcString()}");
 
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<InvoiceSummary>(response);
+                return await DeserializePayload<InvoiceSummary>(response);
             await HandleError(response, true);
             return null;
         }
@@ -27,7 +27,7 @@ namespace PelneNo.Api.Client.Internal
             var response = await Client.GetAsync($"{BasePath}/GetInvoicesForPeriod?from={from.ConvertToUtcString()}&to={to.ConvertToUtcString()}");
 
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<List<InvoiceInfo>>(response);
+                return await DeserializePayload<List<InvoiceInfo>>(response);
             await HandleError(response, true);
             return null;
         }
@@ -37,7 +37,7 @@ namespace PelneNo.Api.Client.Internal
             var response = await Client.GetAsync($"{BasePath}/GetLicenseOrdersForPeriod?from={from.ConvertToUtcString()}&to={to.ConvertToUtcString()}");
 
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<List<CustomerOrderSummary>>(response);
+                return await DeserializePayload<List<CustomerOrderSummary>>(response);
             await HandleError(response, true);
             return null;
         }
@@ -46,7 +46,7 @@ namespace PelneNo.Api.Client.Internal
         {
             var response = await Client.GetAsync($"{BasePath}/GetCustomerPaymentInfo");
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<CustomerPaymentInfoData>(response);
+                return await DeserializePayload<CustomerPaymentInfoData>(response);
             await HandleError(response, true);
             return null;
         }
@@ -56,7 +56,7 @@ namespace PelneNo.Api.Client.Internal
             var path = $"{BasePath}/UpdateCustomerNumber/{customerId}";
             var response = await Client.PutAsync(path, customerNumber.AsJson());
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<bool>(response);
+                return await DeserializePayload<bool>(response);
             await HandleError(response, true);
             return false;
         }
@@ -66,7 +66,7 @@ namespace PelneNo.Api.Client.Internal
             var path = $"{BasePath}/UpdatePaymentDetails/{customerNumber}";
             var response = await Client.PutAsync(path, paymentDetails.AsJson());
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<PelneNo.Model.CustomerPaymentDetails?>(response);
+                return await DeserializePayload<PelneNo.Model.CustomerPaymentDetails?>(response);
             await HandleError(response, true);
             return null;
         }

@@ -16,7 +16,7 @@ namespace PelneNo.Api.Client.Internal
             var response = await Client.PostAsync(BasePath, user.AsJson());
 
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<User>(response);
+                return await DeserializePayload<User>(response);
             await HandleError(response, true);
             return null;
         }
@@ -26,7 +26,7 @@ namespace PelneNo.Api.Client.Internal
             var response = await Client.PutAsync(BasePath + "/" + userId, user.AsJson());
 
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<User>(response);
+                return await DeserializePayload<User>(response);
             await HandleError(response, true);
             return null;
         }
@@ -36,7 +36,7 @@ namespace PelneNo.Api.Client.Internal
             var response = await Client.PutAsync(BasePath + "/UpdateByUserName?userName=" + Uri.EscapeDataString(userName), user.AsJson());
 
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<User>(response);
+                return await DeserializePayload<User>(response);
             await HandleError(response, true);
             return null;
         }
@@ -46,7 +46,7 @@ namespace PelneNo.Api.Client.Internal
             var response = await Client.DeleteAsync(BasePath + "/" + userId);
 
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<User>(response);
+                return await DeserializePayload<User>(response);
             await HandleError(response, true);
             return null;
         }

@@ -20,7 +20,7 @@ namespace PelneNo.Api.Client
         {
             var response = await Client.PostAsync($"{BasePath}/{dataListId}/items", item.AsJson());
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<DataListItem>(response);
+                return await DeserializePayload<DataListItem>(response);
 
             await HandleError(response, true);
             return null;

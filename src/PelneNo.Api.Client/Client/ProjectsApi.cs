@@ -20,7 +20,7 @@ namespace PelneNo.Api.Client
         {
             var response = await Client.PostAsync(BasePath, project.AsJson());
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<Project>(response);
+                return await DeserializePayload<Project>(response);
 
             await HandleError(response, true);
             return null;

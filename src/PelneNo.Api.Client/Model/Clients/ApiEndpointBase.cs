@@ -20,13 +20,13 @@ namespace PelneNo.Api.Model.Clients
         {
             var response = await Client.GetAsync(path);
             if (response.IsSuccessStatusCode)
-                return await SerializePayload<T>(response);
+                return await DeserializePayload<T>(response);
 
             await HandleError(response, true);
             return default;
         }
 
-        protected async Task<T> SerializePayload<T>(HttpResponseMessage response)
+        protected async Task<T> DeserializePayload<T>(HttpResponseMessage response)
         {
             var content = await response.Content.ReadAsStringAsync();
             return JsonConvert.DeserializeObject<T>(content);
