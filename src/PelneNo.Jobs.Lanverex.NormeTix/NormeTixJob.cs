@@ -78,7 +78,7 @@ namespace PelneNo.Jobs.Lanverex.NormeTix
                 DateTime dateFrom = DateTime.Today.AddDays(-30);
                 DateTime dateTo = DateTime.Today;
                 var timeTransactions = service.GetHours(dateFrom, dateTo);
-                var dataValues = await PublicApiV1.DataValues.GetAllValues(dataSourceId, dateFrom, dateTo, valueTypeId: null, pageSize: 1000);
+                var dataValues = await PublicApiV1.DataValues.GetAllValues(dataSourceId, dateFrom, dateTo, filter: null, pageSize: 1000);
                 var pelneNoHours = dataValues.Values;
 
                 //Reload projects list after potentially creating new projects

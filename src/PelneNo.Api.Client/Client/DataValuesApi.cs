@@ -12,24 +12,24 @@ namespace PelneNo.Api.Client
         }
 
         /// <summary>
-        /// A page of the datasource's values from..to; valueTypeId is a filter such as "Dimension2 eq '26'".
+        /// A page of the datasource's values from..to; filter is a condition such as "Dimension2 eq '26'".
         /// </summary>
-        public Task<DataValueList> GetValues(int dataSourceId, DateTime from, DateTime to, string valueTypeId = null, int pageIndex = 1, int pageSize = 1000)
+        public Task<DataValueList> GetValues(int dataSourceId, DateTime from, DateTime to, string filter = null, int pageIndex = 1, int pageSize = 1000)
         {
             var path = $"{BasePath}/{dataSourceId}/values?from={Uri.EscapeDataString(from.ToString("o"))}&to={Uri.EscapeDataString(to.ToString("o"))}"
-                + $"&filter={Uri.EscapeDataString(valueTypeId ?? "")}&pageIndex={pageIndex}&pageSize={pageSize}";
+                + $"&filter={Uri.EscapeDataString(filter ?? "")}&pageIndex={pageIndex}&pageSize={pageSize}";
             return GetResponseAndHandleError<DataValueList>(path);
         }
 
         /// <summary>
         /// All the datasource's values from..to, read page after page of pageSize until a page is not full.
         /// </summary>
-        public async Task<DataValueList> GetAllValues(int dataSourceId, DateTime from, DateTime to, string valueTypeId = null, int pageSize = 1000)
+        public async Task<DataValueList> GetAllValues(int dataSourceId, DateTime from, DateTime to, string filter = null, int pageSize = 1000)
         {
             var all = new DataValueList();
             for (var pageIndex = 1; ; pageIndex++)
             {
-                var page = await GetValues(dataSourceId, from, to, valueTypeId, pageIndex, pageSize);
+                var page = await GetValues(dataSourceId, from, to, filter, pageIndex, pageSize);
                 all.Values.AddRange(page.Values);
                 if (page.Values.Count < pageSize)
                     return all;
