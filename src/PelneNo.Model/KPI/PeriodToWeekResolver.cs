@@ -14,8 +14,7 @@ namespace PelneNo.Model.KPI
             var weekRule=WeekYearRules.Iso;
 
             LocalDate fromDate = new LocalDate(timePeriod.From.Year, timePeriod.From.Month, timePeriod.From.Day);
-            LocalDate date = new LocalDate(timePeriod.To.Year, timePeriod.To.Month, timePeriod.To.Day);
-            LocalDate toDate = date;
+            LocalDate toDate = new LocalDate(timePeriod.To.Year, timePeriod.To.Month, timePeriod.To.Day);
 
             var year = weekRule.GetWeekYear(fromDate);
             var week = weekRule.GetWeekOfWeekYear(fromDate);

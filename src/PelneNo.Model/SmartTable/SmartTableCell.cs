@@ -12,12 +12,10 @@ namespace PelneNo.Model.SmartTable
 
         public SmartTableCell Copy()
         {
-            SmartTableCell cell = new SmartTableCell()
+            return new SmartTableCell()
             {
                 Value = Value
             };
-
-            return cell;
         }
     }
 }

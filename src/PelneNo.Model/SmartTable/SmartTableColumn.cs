@@ -36,7 +36,7 @@ namespace PelneNo.Model.SmartTable
 
         public SmartTableColumn Copy()
         {
-            SmartTableColumn column = new SmartTableColumn()
+            return new SmartTableColumn()
             {
                 BoardId = BoardId,
                 Name = Name,
@@ -45,8 +45,6 @@ namespace PelneNo.Model.SmartTable
                 SortOrder = SortOrder,
                 IsDeleted = false
             };
-
-            return column;
         }
     }
 

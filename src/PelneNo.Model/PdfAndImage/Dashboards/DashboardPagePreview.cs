@@ -54,15 +54,13 @@ namespace PelneNo.Model.PdfAndImage.Dashboards
                 Top = widget.Row * layoutOptions.CellHeight,
                 Left = widget.Col * layoutOptions.CellWidth
             };
-            string s = string.Format(
+            PositionStyle = string.Format(
                     "position:absolute; top: {0}px; left: {1}px; height: {2}px; width: {3}px;",
                     position.Top,
                     position.Left,
                     position.Height,
                     position.Width
                 );
-                
-            PositionStyle = s;
         }
 
         public WidgetSettings Settings { get; set; }
