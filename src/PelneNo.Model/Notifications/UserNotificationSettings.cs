@@ -16,12 +16,12 @@ namespace PelneNo.Model.Notifications
 
         public bool WantsNotifications()
         {
-            return !settings.Any(settings => settings.Key.ToUpper() == "ALL");
+            return !settings.Any(setting => setting.Key.ToUpper() == "ALL");
         }
 
         public bool NotifyByMail(string eventName)
         {
-            var eventSetting = settings.FirstOrDefault(settings => settings.Key.ToUpper() == eventName.ToUpper());
+            var eventSetting = settings.FirstOrDefault(setting => setting.Key.ToUpper() == eventName.ToUpper());
 
             if (eventSetting == null) // Not in list of options
             {
@@ -35,7 +35,7 @@ namespace PelneNo.Model.Notifications
 
         public bool NotifyByPush(string eventName)
         {
-            var eventSetting = settings.FirstOrDefault(settings => settings.Key.ToUpper() == eventName.ToUpper());
+            var eventSetting = settings.FirstOrDefault(setting => setting.Key.ToUpper() == eventName.ToUpper());
 
             if (eventSetting == null)
             {
