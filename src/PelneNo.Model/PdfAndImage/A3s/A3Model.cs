@@ -19,7 +19,7 @@ namespace PelneNo.Model.PdfAndImage.A3s
                 result.Layout.Insert(0, a3info);
             }
 
-            A3Layout engine = new A3LayoutEngine().Calculate(result.Layout);
+            A3Layout layout = new A3LayoutEngine().Calculate(result.Layout);
 
             this.Steps = new List<A3StepContent>();
 
@@ -32,16 +32,16 @@ namespace PelneNo.Model.PdfAndImage.A3s
                     step.Tasks = new List<BoardTask>();
                 }
 
-                int top = layoutStep.Row * engine.HeightOfCell + engine.A3HeaderFixedTopDifference;
-                int left = layoutStep.Col * engine.WidthOfCell;
-                int height = layoutStep.SizeY * engine.HeightOfCell;
-                int width = layoutStep.SizeX * engine.WidthOfCell;
+                int top = layoutStep.Row * layout.HeightOfCell + layout.A3HeaderFixedTopDifference;
+                int left = layoutStep.Col * layout.WidthOfCell;
+                int height = layoutStep.SizeY * layout.HeightOfCell;
+                int width = layoutStep.SizeX * layout.WidthOfCell;
 
 
                 if (layoutStep.Component.ToLower() == "a3info")
                 {
                     top = 0;
-                    height = engine.A3InfoFixedHeight;
+                    height = layout.A3InfoFixedHeight;
                 }
 
                 Position pos = new Position(top, left, height, width);
